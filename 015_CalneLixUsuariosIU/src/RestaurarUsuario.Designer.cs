@@ -1,4 +1,4 @@
-namespace CalneLix.Usuarios.IU
+namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
 {
     partial class RestaurarUsuario
     {

@@ -1,11 +1,11 @@
 using DevExpress.XtraEditors;
-using CalneLix.ControlAgente.CP;
-using CalneLix.ControlAgente.EN;
-using CalneLix.Usuarios.CP;
+using EVRITEC.Elsavan.ControlFacilito.CP;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.Facilito.Usuarios.CP;
 using System;
 using System.Windows.Forms;
 
-namespace CalneLix.Usuarios.IU
+namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
 {
     public partial class RestaurarUsuario : XtraForm, IAplicativos
     {

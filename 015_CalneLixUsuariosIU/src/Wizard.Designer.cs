@@ -1,4 +1,4 @@
-namespace CalneLix.Usuarios.IU
+namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
 {
     partial class Wizard
     {
@@ -187,7 +187,7 @@ namespace CalneLix.Usuarios.IU
             // pictureBox4
             // 
             this.pictureBox4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBox4.Image = global::CalneLix.Usuarios.IU.Properties.Resources.WIZARD;
+            this.pictureBox4.Image = global::EVRITEC.Elsavan.Facilito.Usuarios.IU.Properties.Resources.WIZARD;
             this.pictureBox4.InitialImage = null;
             this.pictureBox4.Location = new System.Drawing.Point(0, 0);
             this.pictureBox4.Name = "pictureBox4";

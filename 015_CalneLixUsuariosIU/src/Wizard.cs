@@ -6,13 +6,13 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using CalneLix.ControlAgente.CP;
-using CalneLix.ControlAgente.EN;
-using CalneLix.Manejador.CN;
-using CalneLix.Usuarios.CP;
+using EVRITEC.Elsavan.ControlFacilito.CP;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.ZENTALIA.General.Facilito.Manejador.CN;
+using EVRITEC.Elsavan.Facilito.Usuarios.CP;
 #endregion
 
-namespace CalneLix.Usuarios.IU
+namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
 {
     /// <summary>
     /// CLASE: Wizard - Implementa las funcionalidades visuales del manejador de usuarios.
@@ -262,7 +262,7 @@ namespace CalneLix.Usuarios.IU
             if (e.Page == welcomeWizardPage)
             {
                 // Obtiene todas las paramétricas del sistema Agente.
-                List<ParametricaAgente> parametricaAgente = usuariosCp.RecuperarParametricasGenerales();
+                List<ParametricaFacilito> parametricaAgente = usuariosCp.RecuperarParametricasGenerales();
 
                 #region Inicialización del control combo de expedición.
                 // Single throws InvalidOperationException if there are no or several parametrics
@@ -430,7 +430,7 @@ namespace CalneLix.Usuarios.IU
                         // encrypted as it stands.
                         Contribuyente usuarioIndependiente = new Contribuyente
                         {
-                            ClaveAgente = usuariosCp.EncriptarClave(txtClaveIndependiente.Text),
+                            ClaveFacilito = usuariosCp.EncriptarClave(txtClaveIndependiente.Text),
                             Telefono = usuariosCp.EncriptarCadena(txtTelefonoInde.Text),
                             CorreoElectronico = usuariosCp.EncriptarCadena(txtCorreoInde.Text),
                             Nit = txtNit.Text,
@@ -520,7 +520,7 @@ namespace CalneLix.Usuarios.IU
                         Dependiente usuarioDependiente = new Dependiente
                             {
                                 ApellidoCasada = txtApellidoCasada.Text,
-                                ClaveAgente = usuariosCp.EncriptarClave(txtClaveDependiente.Text),
+                                ClaveFacilito = usuariosCp.EncriptarClave(txtClaveDependiente.Text),
                                 Telefono = usuariosCp.EncriptarCadena(txtTelefono.Text),
                                 CorreoElectronico = usuariosCp.EncriptarCadena(txtCorreo.Text),
                                 DescripcionContribuyente = "DEPENDIENTE",
@@ -642,7 +642,7 @@ namespace CalneLix.Usuarios.IU
         {
             string valor = control.Text.Trim();
             // Obtiene todas las paramétricas del sistema Agente.
-            List<ParametricaAgente> parametricaAgente = usuariosCp.RecuperarParametricasGenerales();
+            List<ParametricaFacilito> parametricaAgente = usuariosCp.RecuperarParametricasGenerales();
             // Verifica si el campo es requerido.
             if (requerido)
             {
@@ -678,7 +678,7 @@ namespace CalneLix.Usuarios.IU
         ///     True : Indica que el campo Paramétrica es correcto de acuerdo a la Paramétrica dada.
         ///     False : Indica que el campo Paramétrica es incorrecto. Lo cual implica un mensaje de error al Agente.
         /// </returns>   
-        private bool VerificarParametrica(Control control, string campo, ParametricaAgente parametricaAgente)
+        private bool VerificarParametrica(Control control, string campo, ParametricaFacilito parametricaAgente)
         {
             string valor = control.Text.Trim();
             List<string> parametrosExpedicion = new List<string>();

@@ -3,9 +3,9 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using Galileo.Facilito.Usuarios.CP;
-    using Galileo.ControlFacilito.EN;
-    using Galileo.ControlFacilito.CP;
+    using EVRITEC.Elsavan.Facilito.Usuarios.CP;
+    using EVRITEC.Elsavan.ControlFacilito.EN;
+    using EVRITEC.Elsavan.ControlFacilito.CP;
 
     using System.Text.RegularExpressions;
     using System.Drawing.Imaging;

@@ -9,7 +9,6 @@ using System.Reflection;
 
 namespace MelriZo.Utiles
 {
-	public delegate void TickAsi(int k);
 
 	/// <summary>
 	/// Utilidades RSA

@@ -1,12 +1,12 @@
 using DevExpress.XtraEditors;
-using CalneLix.ControlAgente.CP;
-using CalneLix.ControlAgente.EN;
-using CalneLix.Usuarios.CP;
+using EVRITEC.Elsavan.ControlFacilito.CP;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.Facilito.Usuarios.CP;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace CalneLix.Usuarios.IU.UCUsuarios
+namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
 {
     public partial class UCAutentificar : UserControl, IAplicativos
     {
@@ -125,7 +125,7 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
                     MessageBoxIcon.Warning);
                 return false;
             }
-            if (!usuariosCp.VerificarHash(txtPassword.Text, usuario.ClaveAgente))
+            if (!usuariosCp.VerificarHash(txtPassword.Text, usuario.ClaveFacilito))
             {
                 errorProvider.SetError(txtPassword,"Contraseña inválida.");
                 txtPassword.Text = string.Empty;

@@ -1,4 +1,4 @@
-namespace CalneLix.Usuarios.IU.UCUsuarios
+namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
 {
     using System.Collections.Generic;
     using System.IO;
@@ -10,7 +10,7 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
     using ControlAgente.Utilitarios;
     using DevExpress.XtraEditors;
     
-    using CalneLix.Usuarios.CP;
+    using EVRITEC.Elsavan.Facilito.Usuarios.CP;
 
     public partial class UCEditarCuenta : UserControl
     {
@@ -288,12 +288,12 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
                                         {
                                             if (Alfanumerico(TxtDireccionDependiente, "Domicilio", true, 150))
                                             {
-                                                // When ClaveAgente equals this fixed value, phone
+                                                // When ClaveFacilito equals this fixed value, phone
                                                 // and e-mail are checked as optional; for any other
                                                 // value both are required. The same constant appears
                                                 // again in the contribuyente branch, so the two must
                                                 // change together.
-                                                if (usuario.ClaveAgente != "d41d8cd98f00b204e9800998ecf8427e74be16979710d4c4e7c6647856088456")
+                                                if (usuario.ClaveFacilito != "d41d8cd98f00b204e9800998ecf8427e74be16979710d4c4e7c6647856088456")
                                                 {
                                                     if (Telefono(txtTelefonoDep, "N° de Telefono", true, 8))
                                                     {
@@ -365,7 +365,7 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
                 {
                     if (Alfanumerico(txtDireccionIndependiente, "Domicilio", true, 150))
                     {
-                        if (usuario.ClaveAgente != "d41d8cd98f00b204e9800998ecf8427e74be16979710d4c4e7c6647856088456")
+                        if (usuario.ClaveFacilito != "d41d8cd98f00b204e9800998ecf8427e74be16979710d4c4e7c6647856088456")
                         {
                             if (Telefono(txtTelefono, "N° de Telefono", true, 8))
                             {
@@ -531,7 +531,7 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
         /// <param name="campo">nombre del campo a validar</param>
         /// <param name="parametricaAgente">que parametrica del archivo pertenece al control a actualizar</param>
         /// <returns></returns>
-        private bool VerificarParametrica(string valor, string campo, ParametricaAgente parametricaAgente)
+        private bool VerificarParametrica(string valor, string campo, ParametricaFacilito parametricaAgente)
         {
             List<string> items = new List<string>();
 

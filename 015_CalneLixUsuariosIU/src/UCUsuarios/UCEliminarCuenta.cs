@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using CalneLix.ControlAgente.EN;
-using CalneLix.Usuarios.CP;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.Facilito.Usuarios.CP;
 using DevExpress.XtraEditors;
 using System.IO;
 using System.Collections.Generic;
@@ -9,7 +9,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 
-namespace CalneLix.Usuarios.IU.UCUsuarios
+namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
 {
     public partial class UCEliminarCuenta : UserControl
     {
@@ -81,7 +81,7 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
             Usuario nit = usuariosCp.ObtenerUsuario(cmbNit.Text);
             // The password is checked against the stored hash of the selected account, not the
             // signed-in one.
-            if (!usuariosCp.VerificarHash(txtPassword.Text, nit.ClaveAgente))
+            if (!usuariosCp.VerificarHash(txtPassword.Text, nit.ClaveFacilito))
             {
                 mensaje = "Contraseña inválida.";
                 errorProvider1.SetError(txtPassword, mensaje);

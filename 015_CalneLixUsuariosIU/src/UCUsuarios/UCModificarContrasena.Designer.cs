@@ -1,4 +1,4 @@
-namespace CalneLix.Usuarios.IU.UCUsuarios
+namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
 {
     partial class UCModificarContrasena
     {

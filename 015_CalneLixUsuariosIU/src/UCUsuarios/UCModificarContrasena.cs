@@ -1,10 +1,10 @@
-namespace CalneLix.Usuarios.IU.UCUsuarios
+namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
 {
     using System;
     using System.Windows.Forms;
 
-    using CalneLix.ControlAgente.EN;
-    using CalneLix.Usuarios.CP;
+    using EVRITEC.Elsavan.ControlFacilito.EN;
+    using EVRITEC.Elsavan.Facilito.Usuarios.CP;
     using System.Text.RegularExpressions;
     using DevExpress.XtraEditors;
 
@@ -95,8 +95,8 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
         public void MostrarAnteriorContraseña()
         {
             // The old-password box and its label are enabled only when VerificarHash rejects blank
-            // input for the stored ClaveAgente; otherwise both stay disabled.
-            if (!usuariosCp.VerificarHash("", usuario.ClaveAgente))
+            // input for the stored ClaveFacilito; otherwise both stay disabled.
+            if (!usuariosCp.VerificarHash("", usuario.ClaveFacilito))
             {
                 txtAntiguoPassword.Enabled = true;
                 lblAnterior.Enabled = true;
@@ -138,7 +138,7 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
                 // Runs whether or not CheckBoxContraseña is checked; when it is unchecked the
                 // new-password box has been cleared and disabled, and only the phone and e-mail
                 // updates are skipped.
-                usuario.ClaveAgente = usuariosCp.EncriptarClave(txtNuevoPassword.Text);
+                usuario.ClaveFacilito = usuariosCp.EncriptarClave(txtNuevoPassword.Text);
                 if (CheckBoxContraseña.Checked)
                 {
                     usuario.Telefono = usuariosCp.EncriptarCadena(txtTelefono.Text);
@@ -151,7 +151,7 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
                     XtraMessageBox.Show(this, "Contraseña cambiada exitosamente", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     
                     this.Inicializar();
-                    // Re-reads usuario.ClaveAgente, which now holds the key just saved, to decide
+                    // Re-reads usuario.ClaveFacilito, which now holds the key just saved, to decide
                     // whether the old-password box is enabled.
                     this.verificaSiContraseña();
                 }
@@ -176,7 +176,7 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
 
             // The old password is checked before anything else, even when CheckBoxContraseña is
             // unchecked.
-            if (!usuariosCp.VerificarHash(txtAntiguoPassword.Text, usuario.ClaveAgente))
+            if (!usuariosCp.VerificarHash(txtAntiguoPassword.Text, usuario.ClaveFacilito))
             {
                 mensaje = "Contraseña antigua invalida.";
                 errorProvider.SetError(txtAntiguoPassword, mensaje);
@@ -471,7 +471,7 @@ namespace CalneLix.Usuarios.IU.UCUsuarios
         private void verificaSiContraseña() 
         {
             bool verdadero = false;
-            if (verdadero = !usuariosCp.VerificarHash("", usuario.ClaveAgente))
+            if (verdadero = !usuariosCp.VerificarHash("", usuario.ClaveFacilito))
             {
                 txtAntiguoPassword.Enabled = true;
                 lblAnterior.Enabled = true;
