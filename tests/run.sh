@@ -15,5 +15,5 @@ set +e
 xvfb-run -a mono "$RUNNER" bin/Tests.dll -noshadow -parallel none | tee "$HOME/xunit.txt"
 STATUS=${PIPESTATUS[0]}
 set -e
-awk -F'[:,]' '/Total: [0-9]+, Errors/ { t=$3; e=$5; f=$7; s=$9; printf "%d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s }' "$HOME/xunit.txt"
+awk -F'[:,]' '/Total: [0-9]+, Errors/ { t=$2; e=$4; f=$6; s=$8; printf "%d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s }' "$HOME/xunit.txt"
 exit $STATUS

@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CalneLix.ControlAgente.EN;
+using EVRITEC.Elsavan.ControlFacilito.EN;
 
-namespace CalneLix.ComunesAgente.IU
+namespace EVRITEC.Elsavan.ComunesFacilito.IU
 {
     public class PanelVersion : UserControl
     {

@@ -1,10 +1,10 @@
 using DevExpress.XtraEditors;
-using CalneLix.ControlAgente.CP;
-using CalneLix.ControlAgente.EN;
+using EVRITEC.Elsavan.ControlFacilito.CP;
+using EVRITEC.Elsavan.ControlFacilito.EN;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace CalneLix.ComunesAgente.IU
+namespace EVRITEC.Elsavan.ComunesFacilito.IU
 {
     /// <summary>
     /// Window hosting PanelVersion, shown modelessly or as a dialog; both Inicializar overloads do

@@ -200,7 +200,7 @@ namespace EVRITEC.Elsavan.Core.Comun
                 throw new ApplicationException("La dirección del endpoint no puede ser nulo ni vacio.");
             }
 
-            channel = new CustomClientChannel<T>(endpoint, direccion, Util.ObtenerRutaArchivoConfiguracion(typeof(T)));
+            channel = new CustomClientChannel<T>(endpoint, direccion, EVRITEC.Elsavan.Infraestructura.Comunicacion.Factory.Util.ObtenerRutaArchivoConfiguracion(typeof(T)));
             Uri uri = channel.Endpoint.Address.Uri;
             // The endpoint address is rebuilt with the channel's AddressHeaders before
             // CreateChannel, so every call made through the proxy carries those headers.
@@ -527,9 +527,9 @@ namespace EVRITEC.Elsavan.Core.Comun
 
         private static void RegistrarError(Type type, MethodBase methodBase, Capa capa, Exception exception, TipoEvento tipoEvento, TramiteActual tramiteActual, CasoActual casoActual)
         {
-            // HabilitarError must be present in appSettings. Calling ToString on a missing key
+            // HabilitarException must be present in appSettings. Calling ToString on a missing key
             // throws NullReferenceException.
-            string HabilitarError = System.Configuration.ConfigurationManager.AppSettings["HabilitarError"].ToString();
+            string HabilitarError = System.Configuration.ConfigurationManager.AppSettings["HabilitarException"].ToString();
             if (HabilitarError.ToUpper().Trim() == "SI")
             {
                 Ubicacion ubicacion = new Ubicacion

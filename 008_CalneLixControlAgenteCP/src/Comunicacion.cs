@@ -1,7 +1,7 @@
 using System.Web.Services;
-using CalneLix.ControlAgente.EN;
+using EVRITEC.Elsavan.ControlFacilito.EN;
 
-namespace CalneLix.ControlAgente.CP
+namespace EVRITEC.Elsavan.ControlFacilito.CP
 {
     /// <summary>
     /// Contract every form implements so the main window can drive it without knowing its concrete

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
-using CalneLix.ControlAgente.EN;
+using EVRITEC.Elsavan.ControlFacilito.EN;
 
-namespace CalneLix.ControlAgente.CP
+namespace EVRITEC.Elsavan.ControlFacilito.CP
 {
     public interface IAplicativos
     {

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.IO;
 
-using CalneLix.ControlAgente.EN;
-using CalneLix.ControlAgente.EN.Servicio;
-using CalneLix.ControlAgente.Utilitarios;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.EN.Servicio;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
 
-namespace CalneLix.ControlAgente.CP
+namespace EVRITEC.Elsavan.ControlFacilito.CP
 {
     public class OperacionesFormulario
     {
@@ -222,7 +222,7 @@ namespace CalneLix.ControlAgente.CP
                 }
 
                 object response = OperacionesServicio.InvocarServicioWeb(VariablesGlobales.RutaServicio, "Agente", metodo, parametros);
-                List<ParametricaAgente> parametricas = utilitarios.MapearXmlToObject<List<ParametricaAgente>>((string)response);
+                List<ParametricaFacilito> parametricas = utilitarios.MapearXmlToObject<List<ParametricaFacilito>>((string)response);
 
                 #endregion
 

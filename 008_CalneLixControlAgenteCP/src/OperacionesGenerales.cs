@@ -6,12 +6,12 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Runtime.Remoting;
 
-using CalneLix.ControlAgente.EN;
-using CalneLix.ControlAgente.EN.Servicio;
-using CalneLix.ControlAgente.Utilitarios;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.EN.Servicio;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
 
 
-namespace CalneLix.ControlAgente.CP
+namespace EVRITEC.Elsavan.ControlFacilito.CP
 {
     public class OperacionesGenerales
     {

@@ -1,10 +1,10 @@
 using System;
 
-using CalneLix.ControlAgente.EN;
-using CalneLix.ControlAgente.Utilitarios;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
 
 
-namespace CalneLix.ControlAgente.CP
+namespace EVRITEC.Elsavan.ControlFacilito.CP
 {
     public class OperacionesMenu
     {

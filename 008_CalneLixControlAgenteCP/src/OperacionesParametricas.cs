@@ -1,16 +1,16 @@
 using System.Collections.Generic;
 
-using CalneLix.ControlAgente.EN;
-using CalneLix.ControlAgente.EN.Servicio;
-using CalneLix.ControlAgente.Utilitarios;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.EN.Servicio;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
 using System.IO;
 
-namespace CalneLix.ControlAgente.CP
+namespace EVRITEC.Elsavan.ControlFacilito.CP
 {
     public class OperacionesParametricas
     {
-        public List<ParametricaAgente> parametricasGenerales;
-        public List<ParametricaAgente> parametricasUsuario;
+        public List<ParametricaFacilito> parametricasGenerales;
+        public List<ParametricaFacilito> parametricasUsuario;
         private UtilitariosCP utilitarios;  
 
         public OperacionesParametricas()
@@ -25,17 +25,17 @@ namespace CalneLix.ControlAgente.CP
         {
             if (File.Exists(VariablesGlobales.XpathParametricas + VariablesGlobales.NombeArchivoParametricas))
             {
-                parametricasGenerales = utilitarios.RecuperarXmlToObjeto<List<ParametricaAgente>>(VariablesGlobales.XpathParametricas + VariablesGlobales.NombeArchivoParametricas);
+                parametricasGenerales = utilitarios.RecuperarXmlToObjeto<List<ParametricaFacilito>>(VariablesGlobales.XpathParametricas + VariablesGlobales.NombeArchivoParametricas);
             }
             else 
             {
                 if (utilitarios.VerificarConexion())
                 {
                     object[] param = new object[] { TipoParametrica.BANCOS, TipoParametrica.ADUANAS };
-                    List<ParametricaAgente> parametricasTemp;
+                    List<ParametricaFacilito> parametricasTemp;
                     object response = OperacionesServicio.InvocarServicioWeb(VariablesGlobales.RutaServicio, "Agente", "ObtenerParametricas", param);
-                    parametricasTemp = utilitarios.MapearXmlToObject<List<ParametricaAgente>>((string)response);
-                    utilitarios.PersistirObjetoToXml<List<ParametricaAgente>>(parametricasTemp, VariablesGlobales.XpathParametricas, VariablesGlobales.NombeArchivoParametricas);             
+                    parametricasTemp = utilitarios.MapearXmlToObject<List<ParametricaFacilito>>((string)response);
+                    utilitarios.PersistirObjetoToXml<List<ParametricaFacilito>>(parametricasTemp, VariablesGlobales.XpathParametricas, VariablesGlobales.NombeArchivoParametricas);             
                 }
             }
         }

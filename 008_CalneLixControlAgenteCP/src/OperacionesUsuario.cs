@@ -3,12 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CalneLix.ControlAgente.Utilitarios;
-using CalneLix.ControlAgente.EN;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.EN.Servicio;
 using System.IO;
 using System.Security.Cryptography;
 
-namespace CalneLix.ControlAgente.CP
+namespace EVRITEC.Elsavan.ControlFacilito.CP
 {
     public class OperacionesUsuario
     {
@@ -87,7 +88,7 @@ namespace CalneLix.ControlAgente.CP
                     xPath = Path.Combine(VariablesGlobales.XpathUsuarios, dependiente.DocumentoIdentidad);
                     utilitarios.PersistirObjetoToXmlCifrado<Dependiente>(dependiente, xPath, dependiente.DocumentoIdentidad + ".xml");
                     utilitarios.CrearDirectorio(xPath + "\\Formularios");
-                    RegistrarUsuarioAplicativo(dependiente.DocumentoIdentidad, dependiente.ClaveAgente);
+                    RegistrarUsuarioAplicativo(dependiente.DocumentoIdentidad, dependiente.ClaveFacilito);
                 }
                 ListaDependientes.Clear();
                 foreach (Contribuyente independiente in ListaIndependientes)
@@ -95,7 +96,7 @@ namespace CalneLix.ControlAgente.CP
                     xPath = Path.Combine(VariablesGlobales.XpathUsuarios, independiente.Nit.ToString());
                     utilitarios.PersistirObjetoToXmlCifrado<Contribuyente>(independiente, xPath, independiente.Nit + ".xml");
                     utilitarios.CrearDirectorio(xPath + "\\Formularios");
-                    RegistrarUsuarioAplicativo(independiente.Nit, independiente.ClaveAgente);
+                    RegistrarUsuarioAplicativo(independiente.Nit, independiente.ClaveFacilito);
                 }
                 ListaIndependientes.Clear();
                 return true;
@@ -125,7 +126,7 @@ namespace CalneLix.ControlAgente.CP
                     if (utilitarios.PersistirObjetoToXmlCifrado<Dependiente>(dependiente, path, dependiente.DocumentoIdentidad + ".xml"))
                     {
                         utilitarios.CrearDirectorio(path + "\\Formularios");
-                        RegistrarUsuarioAplicativo(dependiente.DocumentoIdentidad, usuario.ClaveAgente);
+                        RegistrarUsuarioAplicativo(dependiente.DocumentoIdentidad, usuario.ClaveFacilito);
                         return true;
                     }
                 }
@@ -136,7 +137,7 @@ namespace CalneLix.ControlAgente.CP
                     if (utilitarios.PersistirObjetoToXmlCifrado<Contribuyente>(independiente, path, independiente.Nit + ".xml"))
                     {
                         utilitarios.CrearDirectorio(path + "\\Formularios");
-                        RegistrarUsuarioAplicativo(independiente.Nit, usuario.ClaveAgente);
+                        RegistrarUsuarioAplicativo(independiente.Nit, usuario.ClaveFacilito);
                         return true;
                     }
                 }

@@ -1,6 +1,6 @@
-using CalneLix.ControlAgente.CP;
-using CalneLix.ControlAgente.EN;
-using CalneLix.ControlAgente.Utilitarios;
+using EVRITEC.Elsavan.ControlFacilito.CP;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,7 +11,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace CalneLix.GestorFormularios.CP
+namespace EVRITEC.Elsavan.Facilito.GestorFormularios.CP
 {
     /// <summary>
     /// Presentation-side coordinator for the agent. It fills three DataTables bound to the grids
@@ -660,8 +660,8 @@ namespace CalneLix.GestorFormularios.CP
         }
 
         /// <summary>
-        /// After a successful download the application restarts with the "actualizar" argument so
-        /// the new templates are applied on startup.
+        /// After a successful download the application restarts in update mode with the downloaded
+        /// module (one at a time) so the new template is applied on startup.
         /// </summary>
         public void DescargarFormulariosActualizacion(List<int> formularios, string usuario, string clave)
         {
@@ -670,8 +670,8 @@ namespace CalneLix.GestorFormularios.CP
                 List<Plantilla> lUnaLista = operacionesFormulario.DescargarFormulario(formularios, usuario, clave, VariablesGlobales.UsuarioLogueado);
                 if (!(lUnaLista is null) ) 
                 {
-                    Application.Exit();
-                    Process.Start(Application.ExecutablePath, "actualizar");
+                    string resultado;
+                    ActualizarFormulario(VariablesGlobales.XpathPlantillas + "Form_" + lUnaLista[0].SiglaImpuesto + (lUnaLista[0].Formulario == 0 ? string.Empty : lUnaLista[0].Formulario.ToString()) + "_" + lUnaLista[0].VersionInterna + ".zip", out resultado);
                 }
             }
             catch (Exception ex)

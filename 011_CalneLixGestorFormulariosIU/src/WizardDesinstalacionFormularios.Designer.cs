@@ -1,4 +1,4 @@
-namespace CalneLix.GestorFormularios.IU
+namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
 {
     partial class WizardDesinstalacionFormularios
     {
@@ -108,7 +108,7 @@ namespace CalneLix.GestorFormularios.IU
             // pictureBox2
             // 
             this.pictureBox2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBox2.Image = global::CalneLix.GestorFormularios.IU.Properties.Resources.WIZARD;
+            this.pictureBox2.Image = global::EVRITEC.Elsavan.Facilito.GestorFormularios.IU.Properties.Resources.WIZARD;
             this.pictureBox2.InitialImage = null;
             this.pictureBox2.Location = new System.Drawing.Point(0, 0);
             this.pictureBox2.Name = "pictureBox2";
@@ -312,7 +312,7 @@ namespace CalneLix.GestorFormularios.IU
             // pictureBoxInicio
             // 
             this.pictureBoxInicio.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBoxInicio.Image = global::CalneLix.GestorFormularios.IU.Properties.Resources.WIZARD;
+            this.pictureBoxInicio.Image = global::EVRITEC.Elsavan.Facilito.GestorFormularios.IU.Properties.Resources.WIZARD;
             this.pictureBoxInicio.InitialImage = null;
             this.pictureBoxInicio.Location = new System.Drawing.Point(0, 0);
             this.pictureBoxInicio.Name = "pictureBoxInicio";

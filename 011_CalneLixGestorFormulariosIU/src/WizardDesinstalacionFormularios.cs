@@ -10,11 +10,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraWizard;
-using CalneLix.GestorFormularios.CP;
-using CalneLix.ControlAgente.CP;
-using CalneLix.ControlAgente.EN;
+using EVRITEC.Elsavan.Facilito.GestorFormularios.CP;
+using EVRITEC.Elsavan.ControlFacilito.CP;
+using EVRITEC.Elsavan.ControlFacilito.EN;
 
-namespace CalneLix.GestorFormularios.IU
+namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
 {
     /// <summary>
     /// Componente que permite desinstalar los modulos aplicables presentes en el cliente.

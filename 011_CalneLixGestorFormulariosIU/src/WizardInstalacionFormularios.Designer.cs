@@ -1,4 +1,4 @@
-namespace CalneLix.GestorFormularios.IU
+namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
 {
     partial class WizardInstalacionFormularios
     {
@@ -129,7 +129,7 @@ namespace CalneLix.GestorFormularios.IU
             // pictureBox2
             // 
             this.pictureBox2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBox2.Image = global::CalneLix.GestorFormularios.IU.Properties.Resources.WIZARD;
+            this.pictureBox2.Image = global::EVRITEC.Elsavan.Facilito.GestorFormularios.IU.Properties.Resources.WIZARD;
             this.pictureBox2.InitialImage = null;
             this.pictureBox2.Location = new System.Drawing.Point(0, 0);
             this.pictureBox2.Name = "pictureBox2";
@@ -368,7 +368,7 @@ namespace CalneLix.GestorFormularios.IU
             // pictureBox1
             // 
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBox1.Image = global::CalneLix.GestorFormularios.IU.Properties.Resources.WIZARD;
+            this.pictureBox1.Image = global::EVRITEC.Elsavan.Facilito.GestorFormularios.IU.Properties.Resources.WIZARD;
             this.pictureBox1.InitialImage = null;
             this.pictureBox1.Location = new System.Drawing.Point(0, 0);
             this.pictureBox1.Name = "pictureBox1";
@@ -402,7 +402,7 @@ namespace CalneLix.GestorFormularios.IU
             // pictureBoxInicio
             // 
             this.pictureBoxInicio.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBoxInicio.Image = global::CalneLix.GestorFormularios.IU.Properties.Resources.WIZARD;
+            this.pictureBoxInicio.Image = global::EVRITEC.Elsavan.Facilito.GestorFormularios.IU.Properties.Resources.WIZARD;
             this.pictureBoxInicio.InitialImage = null;
             this.pictureBoxInicio.Location = new System.Drawing.Point(0, 0);
             this.pictureBoxInicio.Name = "pictureBoxInicio";
@@ -459,7 +459,7 @@ namespace CalneLix.GestorFormularios.IU
             // pictureBox3
             // 
             this.pictureBox3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBox3.Image = global::CalneLix.GestorFormularios.IU.Properties.Resources.WIZARD;
+            this.pictureBox3.Image = global::EVRITEC.Elsavan.Facilito.GestorFormularios.IU.Properties.Resources.WIZARD;
             this.pictureBox3.InitialImage = null;
             this.pictureBox3.Location = new System.Drawing.Point(0, 0);
             this.pictureBox3.Name = "pictureBox3";

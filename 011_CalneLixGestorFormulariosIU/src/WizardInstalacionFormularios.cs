@@ -5,14 +5,14 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using CalneLix.ControlAgente.CP;
-using CalneLix.ControlAgente.EN;
-using CalneLix.ControlAgente.Utilitarios;
-using CalneLix.GestorFormularios.CP;
-using CalneLix.Usuarios.CP;
+using EVRITEC.Elsavan.ControlFacilito.CP;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
+using EVRITEC.Elsavan.Facilito.GestorFormularios.CP;
+using EVRITEC.Elsavan.Facilito.Usuarios.CP;
 
 
-namespace CalneLix.GestorFormularios.IU
+namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
 {
     /// <summary>
     /// Permite la Instalación de Formularios, utilizando un asistente de DevExpress.

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using EVRITEC.Elsavan.Gestores.Utilitarios.CN;
 
-namespace CalneLix.Manejador.CN
+namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
 {
     /// <summary>
     /// Each criterion adds at most one row to the error table and returns it; columns are number,

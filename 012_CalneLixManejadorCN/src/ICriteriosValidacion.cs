@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 
-namespace CalneLix.Manejador.CN
+namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
 {
     /// <summary>
     /// Each rule adds the problems it finds as rows of dataTableErrores and returns that table.

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-namespace CalneLix.Manejador.CN
+namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
 {
     /// <summary>
     /// Sets the grey hint text that Windows shows in an empty text box.

@@ -6,7 +6,7 @@ using System.Text;
 using EVRITEC.Elsavan.Gestores.Utilitarios.CN;
 using DevExpress.XtraGrid.Views.Base;
 
-namespace CalneLix.Manejador.CN
+namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
 {
     public class Operaciones
     {

@@ -11,12 +11,12 @@ using System.Security.Cryptography.Xml;
 
 using System.Windows.Forms;
 using Ionic.Zip;
-using CalneLix.ControlAgente.Utilitarios;
-using CalneLix.ControlAgente.EN;
-using CalneLix.ControlAgente.CP;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.CP;
 using System.Threading;
 
-namespace CalneLix.Manejador.CN
+namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
 {
     public class Utilitarios
     {

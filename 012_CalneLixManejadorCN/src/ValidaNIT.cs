@@ -1,6 +1,6 @@
 using System;
 
-namespace CalneLix.Manejador.CN
+namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
 {
     /// <summary>
     /// Clase de validación del NIT

@@ -1,4 +1,4 @@
-namespace CalneLix.PrincipalAgente
+namespace EVRITEC.Elsavan.PrincipalFacilito
 {
   partial class AccesoDirecto
   {
@@ -71,7 +71,7 @@ namespace CalneLix.PrincipalAgente
       this.btnAccesoDirecto.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
       this.btnAccesoDirecto.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
       this.btnAccesoDirecto.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-      this.btnAccesoDirecto.Image = global::CalneLix.PrincipalAgente.Properties.Resources.salir;
+      this.btnAccesoDirecto.Image = global::EVRITEC.Elsavan.PrincipalFacilito.Properties.Resources.salir;
       this.btnAccesoDirecto.Location = new System.Drawing.Point(167, 5);
       this.btnAccesoDirecto.Name = "btnAccesoDirecto";
       this.btnAccesoDirecto.Size = new System.Drawing.Size(25, 25);

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using CalneLix.PrincipalAgente.Properties;
+using EVRITEC.Elsavan.PrincipalFacilito.Properties;
 
-namespace CalneLix.PrincipalAgente
+namespace EVRITEC.Elsavan.PrincipalFacilito
 {
   public partial class AccesoDirecto : XtraUserControl
   {

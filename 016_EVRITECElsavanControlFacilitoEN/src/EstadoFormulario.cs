@@ -12,6 +12,8 @@ namespace EVRITEC.Elsavan.ControlFacilito.EN
         /// <summary>Formulario enviado</summary>
         Enviado = 2,
         /// <summary>Busqueda histórica evritec definición en el estado del formulario</summary>
-        Todos = 3
+        Todos = 3,
+        /// <summary>Formulario archivado</summary>
+        Archivado = 4
     }
 }

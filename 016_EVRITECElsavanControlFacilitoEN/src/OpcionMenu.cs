@@ -88,6 +88,10 @@ namespace EVRITEC.Elsavan.ControlFacilito.EN {
         public string DescripcionContribuyente { get => _DescripcionContribuyente; set => _DescripcionContribuyente = value; }
         /// <summary>Url del service para el envio de notas desde la opcion</summary>
         public string ServerEnvioNotas { get => _ServerEnvioNotas; set => _ServerEnvioNotas = value; }
+        /// <summary>Si la opcion guarda el formulario</summary>
+        public bool Guardar { get; set; }
+        /// <summary>Identificador del formulario en la base de datos</summary>
+        public int IdentificadorBD { get; set; }
         #endregion
     }
 }

@@ -16,6 +16,14 @@ namespace EVRITEC.Elsavan.ControlFacilito.EN
         /// <summary>Opciones que contienen un enlace.</summary>
         Link = 5,
         /// <summary>Evritec tipo de enlace</summary>
-        None = 6
+        None = 6,
+        /// <summary>Opciones que abren un formulario dentro de una pestaña.</summary>
+        FormularioFrm = 7,
+        /// <summary>Opciones que regresan al menu anterior.</summary>
+        MenuPersonalizado = 8,
+        /// <summary>Opciones que abren una pagina web.</summary>
+        Web = 9,
+        /// <summary>Opciones que ejecutan una funcion de la ventana principal.</summary>
+        Funcion = 10
     }
 }

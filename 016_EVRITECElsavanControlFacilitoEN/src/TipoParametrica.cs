@@ -12,6 +12,16 @@ namespace EVRITEC.Elsavan.ControlFacilito.EN
         /// <summary> Define los formularios disponibles dentro de la descarga principal.</summary>
         FormulariosADescargarIndependiente = 2,
         /// <summary> Define los formularios disponibles dentro de la descarga.</summary>
-        FormulariosADescargarDependiente = 3
+        FormulariosADescargarDependiente = 3,
+        /// <summary> Define los tipos de documentos de identificación.</summary>
+        TipoDocumento = 4,
+        /// <summary> Define los bancos.</summary>
+        BANCOS = 5,
+        /// <summary> Define las aduanas.</summary>
+        ADUANAS = 6,
+        /// <summary> Define los formularios disponibles para el contribuyente.</summary>
+        FORMULARIOSDISPONIBLES = 7,
+        /// <summary> Define los formularios disponibles para los dependientes.</summary>
+        FORMULARIOSDEPENDIENTES = 8
     }
 }

@@ -47,7 +47,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.EN
         {
             // GetCallingAssembly resolves to the assembly whose code reads this property, so a
             // caller loaded from another folder gets a different base path.
-            get { return Path.GetDirectoryName(Assembly.GetCallingAssembly().Location) + "\\Imagenes\\"; }
+            get { return Path.Combine(Path.GetDirectoryName(Assembly.GetCallingAssembly().Location), "Imagenes") + Path.DirectorySeparatorChar; }
         }
         /// <summary>Variable donde se almacena las plantillas pdf encriptadas del aplicativo</summary>
         public static string XpathPlantillas
@@ -131,6 +131,15 @@ namespace EVRITEC.Elsavan.ControlFacilito.EN
         {
             get { return ConfigurationManager.AppSettings["RutaServerCircuito8"]; }
         }
+        /// <summary>Ruta del archivo de ayudas del aplicativo</summary>
+        public static string XpathAyudas
+        {
+            get { return Path.GetDirectoryName(Assembly.GetCallingAssembly().Location) + "\\Ayudas\\Ayudas.xml"; }
+        }
+        /// <summary>Version de archivo del aplicativo principal</summary>
+        public static string principalAgenteFileVersion { get; set; }
+        /// <summary>Version de ensamblado del aplicativo principal</summary>
+        public static string principalAgenteAssemblyVersion { get; set; }
         /// <summary>Versión interna del aplicativo</summary>
         public static string VersionInterna
         {

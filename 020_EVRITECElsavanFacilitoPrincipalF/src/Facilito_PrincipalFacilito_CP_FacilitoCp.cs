@@ -269,7 +269,7 @@ namespace EVRITEC.Elsavan.Facilito.PrincipalFacilito.CP
         {
             Dictionary<string, byte[]> dic = new Dictionary<string, byte[]>();
             //Descomprimir el archivo
-            bool abierto = UtilitariosCP.Descomprimir(archivo, ref dic);
+            bool abierto = UtilitariosCP.Descomprimir(archivo, out dic);
             // The archive must hold an entry named "Cabecera.bin" with UTF-16 text, or the indexer
             // throws KeyNotFoundException; the result of Descomprimir is not checked first.
             String cabecera = Encoding.Unicode.GetString(dic["Cabecera.bin"]);

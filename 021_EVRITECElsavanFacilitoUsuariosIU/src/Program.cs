@@ -18,20 +18,32 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new Wizard());
+                var wizard = new Wizard();
+                wizard.Inicializar();
+                wizard.MostrarDialogo();
                 // Checked again because the wizard can close without creating a taxpayer; the
                 // application then exits without opening sign-in.
                 if (usuariosCp.ExisteContribuyentes())
                 {
-                    Application.Run(new Autenticacion());
+                    IniciarSesion();
                 }
             }
             else
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new Autenticacion());
+                IniciarSesion();
             }
+        }
+
+        /// <summary>
+        /// The login window needs Inicializar and MostrarDialogo, which load the taxpayer list.
+        /// </summary>
+        private static void IniciarSesion()
+        {
+            var autenticacion = new Autenticacion();
+            autenticacion.Inicializar();
+            autenticacion.MostrarDialogo();
         }
     }
 }

@@ -1,5 +1,6 @@
 using ICSharpCode.SharpZipLib.Zip;
 using EVRITEC.Elsavan.Core.Comun;
+using Enumeradores = EVRITEC.Elsavan.Core.Comun.Enumeradores;
 using System;
 using System.Collections.Generic;
 using System.IO;

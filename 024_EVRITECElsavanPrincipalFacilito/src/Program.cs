@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Skins;
+using EVRITEC.Elsavan.ControlFacilito.EN;
 using EVRITEC.Elsavan.Facilito.GestorFormularios.IU;
 using EVRITEC.Elsavan.Facilito.Usuarios.CP;
 using EVRITEC.Elsavan.Facilito.Usuarios.IU;
@@ -21,6 +22,8 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 			// Only the main thread's formatting culture is set, so dates, numbers and currency
 			// follow es-BO there. UI resource lookup (CurrentUICulture) is left unchanged.
 			Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-BO");
+			VariablesGlobales.principalAgenteAssemblyVersion = typeof(Program).Assembly.GetName().Version.ToString();
+			VariablesGlobales.principalAgenteFileVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(Program).Assembly.Location).FileVersion;
 
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);

@@ -525,24 +525,19 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
 
             switch (columnaTabla.TipoDato)
             {
-                case TipoDato.Entero:
-                    // Entero and Numerico both map to the same CriterioNumerosEnteros criterion.
+                case TipoDato.Int16:
+                case TipoDato.Int32:
+                    // Int16/Int32 and Int64 both map to the same CriterioNumerosEnteros criterion.
                     elementos.Add("CriterioNumerosEnteros", string.Empty);
                     break;
-                case TipoDato.Fecha:
+                case TipoDato.DateTime:
                     break;
-                case TipoDato.Numerico:
+                case TipoDato.Int64:
                     elementos.Add("CriterioNumerosEnteros", string.Empty);
                     break;
                 case TipoDato.String:
                     break;
-                case TipoDato.Texto:
-                    break;
-                case TipoDato.Booleano:
-                    break;
-                case TipoDato.Caracter:
-                    break;
-                case TipoDato.CodigoBarra:
+                case TipoDato.Boolean:
                     break;
 
                 default:
@@ -556,7 +551,7 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
                 elementos.Add("CriterioMaximaLongitud", string.Format("MaximaLongitud|{0}", columnaTabla.MaximaLongitud.ToString()));
             }
 
-            if (columnaTabla.TipoDato == TipoDato.Entero || columnaTabla.TipoDato == TipoDato.Numerico)
+            if (columnaTabla.TipoDato == TipoDato.Int16 || columnaTabla.TipoDato == TipoDato.Int32 || columnaTabla.TipoDato == TipoDato.Int64)
             {
                 elementos.Add("CriterioMaximaLongitudNumerico", string.Format("MaximaLongitud|{0}", columnaTabla.MaximaLongitud.ToString()));
             }
@@ -587,24 +582,19 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
 
                 switch (columnaTabla.TipoDato)
                 {
-                    case TipoDato.Entero:
+                    case TipoDato.Int16:
+                    case TipoDato.Int32:
                         dataTableErrores = EjecutarValidacionGeneral("CriterioNumerosEnteros", dictionaryParametro, ref respuestaLocal, dataTableErrores);
                         break;
-                    case TipoDato.Fecha:
+                    case TipoDato.DateTime:
                         break;
-                    case TipoDato.Numerico:
+                    case TipoDato.Int64:
                         dataTableErrores = EjecutarValidacionGeneral("CriterioNumerosEnteros", dictionaryParametro, ref respuestaLocal, dataTableErrores);
                         break;
                     case TipoDato.String:
                         respuestaLocal = true;
                         break;
-                    case TipoDato.Texto:
-                        break;
-                    case TipoDato.Booleano:
-                        break;
-                    case TipoDato.Caracter:
-                        break;
-                    case TipoDato.CodigoBarra:
+                    case TipoDato.Boolean:
                         break;
 
                     default:
@@ -620,7 +610,7 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
 
                     }
 
-                    if (columnaTabla.TipoDato == TipoDato.Entero || columnaTabla.TipoDato == TipoDato.Numerico)
+                    if (columnaTabla.TipoDato == TipoDato.Int16 || columnaTabla.TipoDato == TipoDato.Int32 || columnaTabla.TipoDato == TipoDato.Int64)
                     {
                         dictionaryParametro.Add("MaximaLongitud", columnaTabla.MaximaLongitud.ToString());
                         dataTableErrores = EjecutarValidacionGeneral("CriterioMaximaLongitudNumerico", dictionaryParametro, ref respuestaLocal, dataTableErrores);

@@ -27,7 +27,7 @@ namespace MelriZo.Utiles {
 
 		readonly int BLOCK_SIZE = DeflaterConstants.MAX_BLOCK_SIZE;
 
-		ICryptoTransform encryptor;
+		ICryptoTransform encryptor { get { return TDES.CreateEncryptor(Key, IV); } }	// Mono: un transform nuevo por flujo
 		ICryptoTransform decryptor;
 
 		public event TickAsi tick;
@@ -58,7 +58,6 @@ namespace MelriZo.Utiles {
 
 			Key = TDES.Key;
 			IV = new byte[] { 30, 110, 49, 11, 165, 105, 149, 144 };
-			encryptor = TDES.CreateEncryptor(Key, IV);
 			decryptor = TDES.CreateDecryptor(Key, IV);
 
 

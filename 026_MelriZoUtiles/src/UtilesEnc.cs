@@ -23,8 +23,8 @@ namespace MelriZo.Utiles
 		private TripleDESCryptoServiceProvider TDES;
 		private byte[] Key;
 		private byte[] IV;
-		private ICryptoTransform encryptor;
-		private ICryptoTransform decryptor;
+		private ICryptoTransform encryptor { get { return TDES.CreateEncryptor(Key, IV); } }	// Mono: un transform nuevo por flujo
+		private ICryptoTransform decryptor { get { return TDES.CreateDecryptor(Key, IV); } }
 
 		public event TickEnc tick;
 		private readonly int BLOCK_SIZE = DeflaterConstants.MAX_BLOCK_SIZE;
@@ -57,8 +57,6 @@ namespace MelriZo.Utiles
 			Key = System.Convert.FromBase64String("PLACEHOLDERKEYPLACEHOLDERKEY0000");  //equivale a la llave privada
 			IV = System.Convert.FromBase64String("IVPLACEHOLD=");
 
-			encryptor = TDES.CreateEncryptor(Key, IV);
-			decryptor = TDES.CreateDecryptor(Key, IV);
 		}
 
 		/// <summary>

@@ -157,7 +157,7 @@ namespace MelriZo.SIT.UtilesEncriptacion
 		TripleDESCryptoServiceProvider TDES;
 		byte[] Key;   
 		byte[] IV;   
-		ICryptoTransform decryptor;
+		ICryptoTransform decryptor { get { return TDES.CreateDecryptor(Key,IV); } }	// Mono: un transform nuevo por flujo
 		public ReaderDEC()
 		{
 			TDES = new TripleDESCryptoServiceProvider();
@@ -165,7 +165,6 @@ namespace MelriZo.SIT.UtilesEncriptacion
 			Key = new byte[] {1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12,
 								 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24};    
 			IV = new byte[] {1, 2, 3, 4, 5, 6, 7, 8};
-			decryptor = TDES.CreateDecryptor(Key,IV);
 
 		}
 		

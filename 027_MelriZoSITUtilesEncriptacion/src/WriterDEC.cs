@@ -22,7 +22,7 @@ namespace MelriZo.SIT.UtilesEncriptacion
 		private static byte[] criptedKey;
 
 		byte[] IV;
-		System.Security.Cryptography.ICryptoTransform encryptor ;
+		System.Security.Cryptography.ICryptoTransform encryptor { get { return TDES.CreateEncryptor(this.Key, this.IV); } }	// Mono: un transform nuevo por flujo
 
 		private readonly int BLOCK_SIZE = DeflaterConstants.MAX_BLOCK_SIZE;
 
@@ -37,8 +37,6 @@ namespace MelriZo.SIT.UtilesEncriptacion
 
 			Key = new byte[]{0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0a, 0x0b, 0x0c, 0x0d, 0x0e, 0x0f, 0x10, 0x11, 0x12, 0x13, 0x14, 0x15, 0x16, 0x17, 0x18};
 			IV = new byte[]{0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08};
-			
-			this.encryptor = TDES.CreateEncryptor(this.Key, this.IV);
 		}
 
 

@@ -14,6 +14,8 @@ namespace EVRITEC.Elsavan.Core.Comun.Enumeradores
         ComponenteNegocio = 1,
         Presentacion = 2,
         Servicios = 3,
-        ComponenteProceso = 4
+        ComponenteProceso = 4,
+        Gestor = 5,
+        Negocio = 6
     }
 }

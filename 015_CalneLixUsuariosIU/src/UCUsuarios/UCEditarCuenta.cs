@@ -5,9 +5,9 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
     using System.Linq;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
-    using ControlAgente.CP;
-    using ControlAgente.EN;
-    using ControlAgente.Utilitarios;
+    using EVRITEC.Elsavan.ControlFacilito.CP;
+    using EVRITEC.Elsavan.ControlFacilito.EN;
+    using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
     using DevExpress.XtraEditors;
     
     using EVRITEC.Elsavan.Facilito.Usuarios.CP;
