@@ -165,5 +165,78 @@ namespace Facilito.Tests
             XmlDocument copia = (SerializableXmlDocument)formateador.Deserialize(memoria);
             Assert.Equal(documento.OuterXml, copia.OuterXml);
         }
+        [Fact]
+        public void ErroresDeZipSeRechazanYLleganAlServicioDeLogging()
+        {
+            Compresion compresion = new Compresion();
+            string zip = Path.Combine(carpeta, "m.zip");
+            using (ZipOutputStream salida = new ZipOutputStream(File.Create(zip)))
+            {
+                salida.PutNextEntry(new ZipEntry("a.txt"));
+                salida.PutNextEntry(new ZipEntry("../fuera.txt"));
+            }
+            string destino = Path.Combine(carpeta, "d");
+            long inicio = TamanioLogging;
+
+            Assert.Contains("queda fuera del directorio destino", Assert.Throws<Exception>(() => compresion.DescomprimirArchivo(Win(zip), Win(destino))).Message);
+            Assert.False(File.Exists(Path.Combine(carpeta, "fuera.txt")));
+            Assert.Contains("Ya existe un archivo comprimido llamado", Assert.Throws<Exception>(() => compresion.DescomprimirArchivo(Win(zip), Win(destino))).Message);
+            Assert.Contains("No existe el archivo", Assert.Throws<Exception>(() => compresion.DescomprimirArchivo(Win(zip + "x"), "")).Message);
+            Assert.Equal(3, LeerLoggingDesde(inicio).Split(new[] { "Compresion.DescomprimirArchivo" }, StringSplitOptions.None).Length - 1);
+
+            Assert.Equal("No hay archivos para comprimir.", Assert.Throws<Exception>(() => compresion.ComprimirArchivos(new List<string>(), "")).Message);
+            File.WriteAllText(Path.Combine(carpeta, "x.txt"), "x");
+            Directory.CreateDirectory(Path.Combine(destino, "d"));
+            File.WriteAllText(Path.Combine(destino, "d.zip"), "");
+            Assert.StartsWith("Ya existe un archivo comprimido .zip llamado : d.", Assert.Throws<Exception>(() => compresion.ComprimirArchivos(new List<string> { Win(Path.Combine(carpeta, "x.txt")) }, Win(destino))).Message);
+
+            byte[] datos = System.Text.Encoding.UTF8.GetBytes(new string('z', 300));
+            Assert.Equal(datos, compresion.DescomprimirArrayBytes(compresion.ComprimirArrayBytes(datos)));
+        }
+
+        [Fact]
+        public void FallaDeInvocacionSeRegistraYSePropaga()
+        {
+            string ruta = CrearLibreria(carpeta);
+            long inicio = TamanioLogging;
+            Assert.Throws<NullReferenceException>(() => OperacionesInvocacionDll.Invocar(ruta, "Restar", new object[] { 1, 2 }));
+            Assert.Contains("Negocio\tEVRITEC.Elsavan.Gestores.Utilitarios.CN.OperacionesInvocacionDll.Invocar\tSystem.NullReferenceException", LeerLoggingDesde(inicio));
+        }
+
+        [Fact]
+        public void ReglasDeExpresionesYDeTiempo()
+        {
+            Assert.Equal(new List<string> { "X", "Y" }, Expresiones.ObtenerVariables("a{X}+{Y}"));
+            Assert.Equal("b", Expresiones.ObtenerMiembroDerecho("a|b"));
+            Assert.Equal("a", Expresiones.ObtenerMiembroIzquierdo("a|b"));
+            Assert.Equal("a|b|c", Expresiones.ObtenerMiembroDerecho("a|b|c"));
+            Assert.Equal(IndicadorTiempo.Anios, Assert.Single(Expresiones.EvaluarCadenaTiempo("3 xx")).Key);
+            Assert.Equal("-1 DD|-2 HH|", Expresiones.EvaluarTiempo(new TimeSpan(-1, -2, 0, 0)));
+            Expresiones expresiones = new Expresiones();
+            Assert.Equal(60m, expresiones.ConversionTipoDatos("2 MO", null));
+            Assert.Equal(0.5m, expresiones.ConversionTipoDatos("12 HH", null));
+            Assert.Equal(new DateTime(2024, 2, 29), new EvaluadorExpresiones().EvaluarTiempoFecha(new DateTime(2024, 1, 31), "1 MO"));
+            Assert.Equal("Error en la evaluacion de la condicion", Assert.Throws<Exception>(() => new EvaluadorExpresiones().EvaluarExpresion("1 +")).Message);
+        }
+
+        [Fact]
+        public void InformacionThreadSeSerializaYUnXmlInvalidoDaUnaVacia()
+        {
+            string xml = GalileoClaseBase.SerializarInformacionThread(new InformacionThread { Usuario = "contribuyente" });
+            Assert.StartsWith("<?xml", xml);
+            Assert.EndsWith("</InformacionThread>", xml);
+            Assert.Equal("contribuyente", GalileoClaseBase.DeserializarInformacionThread(xml).Usuario);
+            Assert.Null(GalileoClaseBase.DeserializarInformacionThread("<no").Usuario);
+        }
+
+        [Fact]
+        public void ArbolDeEsquemaOmiteValoresYPoneLasRutasDeCasillas()
+        {
+            TreeNode raiz = TreeViewXML.TreeXMLEsquema("<Esquema><Formularios><Formulario><Id>F110</Id><Casillas><Casilla><Id>C10</Id><Valor>5</Valor><ValorCodigo/></Casilla></Casillas></Formulario></Formularios></Esquema>");
+            TreeNode casilla = raiz.Nodes[0].Nodes[0].Nodes[1].Nodes[0];
+            Assert.Equal(new[] { "Id", "ValorCodigo" }, new[] { casilla.Nodes[0].Name, casilla.Nodes[1].Name });
+            Assert.Equal("//Formulario[Id='F110']//Casilla[Id='C10']/Valor", casilla.Nodes[0].Nodes[0].ToolTipText);
+            Assert.Equal("//Formulario[Id='F110']//Casilla[Id='C10']/ValorCodigo", casilla.Nodes[1].ToolTipText);
+        }
     }
 }

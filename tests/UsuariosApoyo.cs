@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using EVRITEC.Elsavan.ControlFacilito.CP;
 using EVRITEC.Elsavan.ControlFacilito.EN;
 using EVRITEC.Elsavan.Facilito.Usuarios.CP;
+using EVRITEC.Elsavan.Facilito.Usuarios.IU;
 
 namespace Facilito.Tests
 {
@@ -47,7 +48,8 @@ namespace Facilito.Tests
                 }
                 else if (f.Visible && vistos.Add(f) && AlAbrir != null)
                 {
-                    AlAbrir(f);
+                    // Posted, so that message boxes the action opens are answered by later ticks.
+                    f.BeginInvoke(AlAbrir, f);
                 }
             }
         }
@@ -56,6 +58,12 @@ namespace Facilito.Tests
         {
             timer.Stop();
             timer.Dispose();
+        }
+
+        /// <summary>Runs the program's own start (021 Program.Main) in this test domain.</summary>
+        public static void Iniciar()
+        {
+            AppDomain.CurrentDomain.ExecuteAssembly(typeof(EVRITEC.Elsavan.Facilito.Usuarios.IU.Autenticacion).Assembly.Location);
         }
 
         public static T Campo<T>(object formulario, string nombre)
@@ -85,10 +93,29 @@ namespace Facilito.Tests
             {
                 Nit = Nit, DescripcionContribuyente = "INDEPENDIENTE", Razon = "COMERCIAL DOS S.R.L.", Direccion = "CALLE 1",
                 IdContribuyente = 1, ClaveFacilito = cp.EncriptarClave(clave), Telefono = cp.EncriptarCadena("71234567"),
-                CorreoElectronico = cp.EncriptarCadena("dos@comercial.bo"), VersionArchivo = cp.EncriptarClave(Nit) + "01"
+                CorreoElectronico = cp.EncriptarCadena("dos@comercial.bo"), VersionArchivo = cp.EncriptarClave(Nit) + "01",
+                Caracteristicas = new List<string>(), ActividadesSecundarias = new List<string>()
             });
             cp.PersistirContribuyente();
             return cp;
+        }
+
+        /// <summary>Fills the company page of the setup wizard as a user would.</summary>
+        public static void LlenarEmpresa(Wizard wizard, string nit, string razon)
+        {
+            Campo<TextBox>(wizard, "txtNit").Text = nit;
+            Campo<Control>(wizard, "TxtRazon").Text = razon;
+            Campo<Control>(wizard, "txtDomicilio").Text = "CALLE 1";
+            Campo<TextBox>(wizard, "txtClaveIndependiente").Text = "Clave2024*";
+            Campo<TextBox>(wizard, "txtClaveIndependienteConfirmacion").Text = "Clave2024*";
+            Campo<TextBox>(wizard, "txtTelefonoInde").Text = "71234567";
+            Campo<TextBox>(wizard, "txtCorreoInde").Text = "dos@comercial.bo";
+        }
+
+        /// <summary>Selects the combo item whose text is given.</summary>
+        public static void Elegir(ComboBox combo, string texto)
+        {
+            combo.SelectedItem = combo.Items.Cast<object>().First(i => i.ToString() == texto);
         }
 
         /// <summary>Removes a test taxpayer's folder and application user, if present.</summary>

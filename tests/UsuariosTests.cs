@@ -17,45 +17,207 @@ namespace Facilito.Tests
     public class UsuariosTests
     {
         [Fact]
-        public void Autenticacion_IngresaConLaContrasenaCorrecta()
+        public void Asistente_RegistraLaEmpresaConSuNit()
+        {
+            Eliminar(Nit);
+            var cp = new UsuariosCp();
+            using (var apoyo = new UsuariosApoyo())
+            using (var wizard = new Wizard())
+            {
+                wizard.Inicializar();
+                wizard.Mostrar();
+                var pasos = Campo<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");
+                pasos.SiguienteOFinalizar();
+                LlenarEmpresa(wizard, Nit, "COMERCIAL DOS S.R.L.");
+                pasos.SiguienteOFinalizar();
+                Assert.IsType<DevExpress.XtraWizard.CompletionWizardPage>(pasos.SelectedPage);
+                pasos.SiguienteOFinalizar();
+                Assert.Equal(DialogResult.OK, wizard.DialogResult);
+                Assert.Empty(apoyo.Mensajes);
+            }
+            var empresa = (Contribuyente)cp.ObtenerUsuario(Nit);
+            Assert.Equal("INDEPENDIENTE", empresa.DescripcionContribuyente);
+            Assert.Equal("COMERCIAL DOS S.R.L.", empresa.Razon);
+            Assert.True(cp.VerificarUsuarioAplicativo(Nit, "Clave2024*"));
+            Eliminar(Nit);
+        }
+
+        [Fact]
+        public void Asistente_RechazaNitConDigitoErradoYCampoVacio()
+        {
+            Eliminar(Nit);
+            using (var apoyo = new UsuariosApoyo())
+            using (var wizard = new Wizard())
+            {
+                wizard.Inicializar();
+                wizard.Mostrar();
+                var pasos = Campo<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");
+                pasos.SiguienteOFinalizar();
+                var registro = pasos.SelectedPage;
+                LlenarEmpresa(wizard, "1020304027", "COMERCIAL DOS S.R.L.");
+                pasos.SiguienteOFinalizar();
+                LlenarEmpresa(wizard, Nit, " ");
+                pasos.SiguienteOFinalizar();
+                Assert.Same(registro, pasos.SelectedPage);
+                Assert.Equal(new[] { "El Número de NIT introducido no es valido.", "El campo Razón Social es requerido." }, apoyo.Mensajes);
+            }
+            Assert.False(new UsuariosCp().ListarContribuyentes().ContainsKey(Nit));
+        }
+
+        [Fact]
+        public void Programa_NuevoUsuarioRegistraUnaPersonaConSuDocumento()
         {
             Registrar("Clave2024*");
+            Eliminar(Documento);
+            var lista = new System.Collections.Generic.List<string>();
             using (var apoyo = new UsuariosApoyo())
-            using (var login = new Autenticacion())
             {
-                login.Inicializar();
-                login.Mostrar();
-                Campo<ComboBox>(login, "cmbNit").SelectedItem = Nit;
-                Campo<TextBox>(login, "txtPassword").Text = "Clave2024*";
-                Clic(Campo<Control>(login, "btnIngresar"));
-                Assert.Equal(DialogResult.OK, login.DialogResult);
+                apoyo.AlAbrir = f =>
+                {
+                    var wizard = f as Wizard;
+                    if (wizard == null)
+                    {
+                        Clic(Campo<Control>(f, "btnNuevoUsuario"));
+                        lista.AddRange(Campo<ComboBox>(f, "cmbNit").Items.Cast<string>());
+                        Clic(Campo<Control>(f, "btnCancelar"));
+                        return;
+                    }
+                    var pasos = Campo<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");
+                    pasos.SiguienteOFinalizar();
+                    Elegir(Campo<ComboBox>(wizard, "cmbTipoDocumento"), "CI");
+                    Campo<TextBox>(wizard, "txtDocumento").Text = Documento;
+                    Elegir(Campo<ComboBox>(wizard, "cmbExpedicion"), "LA PAZ");
+                    Campo<TextBox>(wizard, "txtPrimerApellido").Text = "MAMANI";
+                    Campo<TextBox>(wizard, "txtNombres").Text = "JUAN";
+                    Campo<TextBox>(wizard, "txtDireccion").Text = "CALLE 2";
+                    Campo<TextBox>(wizard, "txtClaveDependiente").Text = "Clave2024*";
+                    Campo<TextBox>(wizard, "txtClaveDependienteConfirmacion").Text = "Clave2024*";
+                    Campo<TextBox>(wizard, "txtTelefono").Text = "2212345";
+                    Campo<TextBox>(wizard, "txtCorreo").Text = "juan@correo.bo";
+                    pasos.SiguienteOFinalizar();
+                    pasos.SiguienteOFinalizar();
+                };
+                Iniciar();
+                Assert.Empty(apoyo.Mensajes);
+            }
+            Assert.Contains(Documento, lista);
+            var persona = (Dependiente)new UsuariosCp().ObtenerUsuario(Documento);
+            Assert.Equal("DEPENDIENTE", persona.DescripcionContribuyente);
+            Assert.Equal("LA PAZ", persona.LugarExpedicion);
+            Eliminar(Documento);
+            Eliminar(Nit);
+        }
+
+        [Fact]
+        public void DatosUsuario_MuestraYGuardaLosDatosDeLaCuenta()
+        {
+            UsuariosCp cp = Registrar("Clave2024*");
+            Loguear(Nit);
+            using (var apoyo = new UsuariosApoyo())
+            using (var datos = new DatosUsuario())
+            {
+                datos.Inicializar();
+                datos.Mostrar();
+                Assert.Equal(Nit, Campo<TextBox>(datos, "txtNit").Text);
+                Assert.Equal("COMERCIAL DOS S.R.L.", Campo<Control>(datos, "TxtRazon").Text);
+                Assert.Equal("71234567", Campo<TextBox>(datos, "txtTelefono").Text);
+                Campo<TextBox>(datos, "txtTelefono").Text = "2212345";
+                Clic(Campo<Control>(datos, "btnGuardar"));
+                Assert.Equal("Los datos se guardaron correctamente.", apoyo.Mensajes.Last());
+            }
+            Assert.Equal("2212345", cp.DesencriptarCadena(cp.ObtenerUsuario(Nit).Telefono));
+            Eliminar(Nit);
+        }
+
+        [Fact]
+        public void PizarraTributaria_MuestraLosComunicadosDelServidor()
+        {
+            Registrar("Clave2024*");
+            Loguear(Nit);
+            using (var apoyo = new UsuariosApoyo())
+            using (var pizarra = new PizarraTributaria())
+            {
+                pizarra.Inicializar();
+                pizarra.Mostrar();
+                Campo<TextBox>(pizarra, "txtUsuario").Text = Agente;
+                Campo<TextBox>(pizarra, "txtPassword").Text = Clave;
+                Campo<DevExpress.XtraWizard.WizardControl>(pizarra, "wizardControlPizarra").SiguienteOFinalizar();
+                Assert.Empty(apoyo.Mensajes);
+                Assert.NotEmpty((System.Collections.IList)Campo<DevExpress.XtraGrid.GridControl>(pizarra, "gridControlComunicados").DataSource);
+            }
+            Eliminar(Nit);
+        }
+
+        [Fact]
+        public void ActualizacionParametros_EnLineaCargaLosDatosDelServidor()
+        {
+            UsuariosCp cp = Registrar("Clave2024*");
+            Loguear(Nit);
+            using (var apoyo = new UsuariosApoyo())
+            using (var actualizar = new WizardActualizacionParametros())
+            {
+                actualizar.Inicializar();
+                actualizar.Mostrar();
+                var pasos = Campo<DevExpress.XtraWizard.WizardControl>(actualizar, "wizardControlActParametros");
+                pasos.SiguienteOFinalizar();
+                Campo<TextBox>(actualizar, "txtUsuario").Text = Agente;
+                Campo<TextBox>(actualizar, "txtPassword").Text = Clave;
+                pasos.SiguienteOFinalizar();
+                Assert.Empty(apoyo.Mensajes);
+                Assert.True(Campo<Label>(actualizar, "lblMensajeActualizacionExitosa").Visible);
+            }
+            Assert.NotEmpty(((Contribuyente)cp.ObtenerUsuario(Nit)).Caracteristicas);
+            Eliminar(Nit);
+        }
+
+        [Fact]
+        public void Programa_AbreLaAutenticacionEIngresaConLaContrasenaCorrecta()
+        {
+            Registrar("Clave2024*");
+            Autenticacion login = null;
+            using (var apoyo = new UsuariosApoyo())
+            {
+                apoyo.AlAbrir = f =>
+                {
+                    login = (Autenticacion)f;
+                    Campo<ComboBox>(login, "cmbNit").SelectedItem = Nit;
+                    Campo<TextBox>(login, "txtPassword").Text = "Clave2024*";
+                    Clic(Campo<Control>(login, "btnIngresar"));
+                };
+                Iniciar();
                 Assert.Equal(Nit, login.usuarioLogueado);
+                Assert.Equal(DialogResult.OK, login.DialogResult);
                 Assert.Empty(apoyo.Mensajes);
             }
             Eliminar(Nit);
         }
 
         [Fact]
-        public void Autenticacion_RechazaContrasenaErradaYTerminaAlTercerFallo()
+        public void Programa_RechazaContrasenaErradaYTerminaAlTercerFallo()
         {
             Registrar("Clave2024*");
             Autenticacion.ContadorIntentos = 0;
+            var abiertos = new System.Collections.Generic.List<bool>();
+            Autenticacion login = null;
             using (var apoyo = new UsuariosApoyo())
-            using (var login = new Autenticacion())
             {
-                login.Inicializar();
-                login.Mostrar();
-                Campo<ComboBox>(login, "cmbNit").SelectedItem = Nit;
-                for (int i = 1; i <= 3; i++)
+                apoyo.AlAbrir = f =>
                 {
-                    Assert.False(login.IsDisposed);
-                    Campo<TextBox>(login, "txtPassword").Text = "Otra2024*";
-                    Clic(Campo<Control>(login, "btnIngresar"));
-                    Assert.Null(login.usuarioLogueado);
-                }
+                    login = (Autenticacion)f;
+                    Campo<ComboBox>(login, "cmbNit").SelectedItem = Nit;
+                    for (int i = 0; i < 3; i++)
+                    {
+                        abiertos.Add(login.Visible);
+                        Campo<TextBox>(login, "txtPassword").Text = "Otra2024*";
+                        Clic(Campo<Control>(login, "btnIngresar"));
+                    }
+                };
+                Iniciar();
+                Assert.Equal(new[] { true, true, true }, abiertos);
                 Assert.Equal(new[] { "Datos incorrectos", "Datos incorrectos", "Datos incorrectos" }, apoyo.Mensajes);
-                // Application.Exit closed every window; its quit message is taken off the queue
-                // so that later windows of the test run still open.
+                Assert.Null(login.usuarioLogueado);
+                // Application.Exit closed the window; its quit message is taken off the queue so
+                // that later windows of this test run still open.
                 Assert.True(login.IsDisposed);
                 Application.DoEvents();
             }

@@ -30,7 +30,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.CP
         public void AdicionarContribuyente(Usuario contribuyente)
         {
             OperacionesUsuario.ListaDependientes.Clear();
-            OperacionesUsuario.ListaDependientes.Clear();
+            OperacionesUsuario.ListaIndependientes.Clear();
             operacionesUsuario.AdicionarContribuyente(contribuyente);
         }
 

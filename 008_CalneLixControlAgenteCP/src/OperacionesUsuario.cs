@@ -158,7 +158,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                     DirectoryInfo[] usuarios = xPath.GetDirectories();
                     foreach (DirectoryInfo usuario in usuarios)
                     {
-                        string patterpath = "*" + usuario.ToString() + "*";
+                        string patterpath = "*" + usuario.Name + "*";
                         string localpath = usuario.FullName + "\\";
                         string[] listacontros = Directory.GetFileSystemEntries(localpath, patterpath).ToArray();
                         string[] formularios = Directory.GetFileSystemEntries(localpath, "Formularios").ToArray();

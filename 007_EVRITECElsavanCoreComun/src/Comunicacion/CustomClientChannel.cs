@@ -36,8 +36,10 @@ namespace EVRITEC.Elsavan.Infraestructura.Comunicacion.Factory
                     configuracionBinding.ApplyConfiguration(binding);
             }
 
-            AddressHeaders = new AddressHeader[elemento.Headers.Headers.Count];
-            elemento.Headers.Headers.CopyTo(AddressHeaders, 0);
+            // Mono da null en lugar de una coleccion vacia cuando el endpoint no tiene <headers>.
+            AddressHeaderCollection cabeceras = elemento.Headers.Headers ?? new AddressHeaderCollection();
+            AddressHeaders = new AddressHeader[cabeceras.Count];
+            cabeceras.CopyTo(AddressHeaders, 0);
             InitializeEndpoint(binding, new EndpointAddress(address));
         }
 

@@ -9,7 +9,7 @@ using System.IO;
 using System.Xml;
 using EVRITEC.Elsavan.ControlFacilito.EN;
 using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
-using EVRITEC.Elsavan.Gestores.Utilitarios.CN;
+using Compresion = EVRITEC.Elsavan.Gestores.Utilitarios.CN.Compresion;
 using EVRITEC.ZENTALIA.General.Facilito.Manejador.CN;
 
 namespace Empaquetador
