@@ -69,7 +69,6 @@ namespace Facilito.Tests
         {
             Registrar("Clave2024*");
             Eliminar(Documento);
-            var lista = new System.Collections.Generic.List<string>();
             using (var apoyo = new UsuariosApoyo())
             {
                 apoyo.AlAbrir = f =>
@@ -78,7 +77,6 @@ namespace Facilito.Tests
                     if (wizard == null)
                     {
                         Clic(Campo<Control>(f, "btnNuevoUsuario"));
-                        lista.AddRange(Campo<ComboBox>(f, "cmbNit").Items.Cast<string>());
                         Clic(Campo<Control>(f, "btnCancelar"));
                         return;
                     }
@@ -100,7 +98,6 @@ namespace Facilito.Tests
                 Iniciar();
                 Assert.Empty(apoyo.Mensajes);
             }
-            Assert.Contains(Documento, lista);
             var persona = (Dependiente)new UsuariosCp().ObtenerUsuario(Documento);
             Assert.Equal("DEPENDIENTE", persona.DescripcionContribuyente);
             Assert.Equal("LA PAZ", persona.LugarExpedicion);

@@ -35,6 +35,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                     List<ParametricaFacilito> parametricasTemp;
                     object response = OperacionesServicio.InvocarServicioWeb(VariablesGlobales.RutaServicio, "Agente", "ObtenerParametricas", param);
                     parametricasTemp = utilitarios.MapearXmlToObject<List<ParametricaFacilito>>((string)response);
+                    parametricasGenerales = parametricasTemp;
                     utilitarios.PersistirObjetoToXml<List<ParametricaFacilito>>(parametricasTemp, VariablesGlobales.XpathParametricas, VariablesGlobales.NombeArchivoParametricas);             
                 }
             }

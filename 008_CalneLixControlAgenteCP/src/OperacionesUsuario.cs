@@ -163,7 +163,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                         string[] listacontros = Directory.GetFileSystemEntries(localpath, patterpath).ToArray();
                         string[] formularios = Directory.GetFileSystemEntries(localpath, "Formularios").ToArray();
                         // si no existe la carpeta de formularios se borra el usuario
-                        if (listacontros.Length != 1 || formularios.Length != 1)
+                        if (listacontros.Length < 1 || formularios.Length != 1)
                         {
                             Directory.Delete(usuario.FullName, true);
                         }

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
+using EVRITEC.Elsavan.Facilito.GestorFormularios.CP;
+using EVRITEC.Elsavan.Facilito.GestorFormularios.IU;
+using Xunit;
+
+namespace Facilito.Tests
+{
+    /// <summary>Forms manager (009/019/011): install, uninstall, update mode, declarations, obligations, due dates.</summary>
+    public class GestorFormulariosTests
+    {
+        private static bool Instalado(string modulo)
+        {
+            return File.Exists(Escenario.Ruta(VariablesGlobales.XpathPlantillas + modulo + "\\" + modulo + ".xml"));
+        }
+
+        private static bool EnMenu(string nombre)
+        {
+            return File.ReadAllText(Escenario.Ruta(VariablesGlobales.XpathMenus + VariablesGlobales.NombeArchivoMenuGrafico)).Contains(nombre);
+        }
+
+        [Fact]
+        public void InstalaEnLineaLosFormulariosQueOfreceElServidor()
+        {
+            using (Escenario e = new Escenario("1020304042"))
+            using (Dialogos d = new Dialogos())
+            using (WizardInstalacionFormularios w = new WizardInstalacionFormularios())
+            {
+                w.Inicializar();
+                GestorFormulariosCP g = (GestorFormulariosCP)Dialogos.Campo(w, "gestorFormularios");
+                Assert.True(g.VerificarConexion());
+                Dialogos.Llamar(w, "DesplegarFormulariosADescargar", "INDEPENDIENTE");
+                DataRow fila = g.dtPlantillas.Rows.Cast<DataRow>().Single(r => (string)r["SiglaImpuesto"] == "RCIVA");
+                Assert.False((bool)fila["Instalado"]);
+
+                var r2 = g.InvocarServicioAutenticacion("agente4", "Clave4", e.Nit);
+                Dialogos.Asignar(w, "usuario", r2.Usuario);
+                Dialogos.Asignar(w, "clave", r2.Clave);
+                ((List<int>)Dialogos.Campo(w, "formulariosAInstalar")).Add((int)fila["Identificador"]);
+                bool antes = Instalado("Form_RCIVA110_1");
+                try
+                {
+                    Dialogos.Llamar(w, "BtnInstalarOnLineClick", null, EventArgs.Empty);
+                    Assert.Contains("Los módulos fueron instalados correctamente.", d.Mensajes);
+                    Assert.True(Instalado("Form_RCIVA110_1"));
+                    Assert.True(EnMenu("Formulario 110"));
+                }
+                finally
+                {
+                    if (!antes) Directory.Delete(Escenario.Ruta(VariablesGlobales.XpathPlantillas + "Form_RCIVA110_1"), true);
+                }
+            }
+        }
+
+        [Fact]
+        public void InstalaSinConexionDesdeUnZipRechazaOtraVersionYUnoInstaladoVaALaActualizacion()
+        {
+            using (Escenario e = new Escenario("4204201"))
+            using (Dialogos d = new Dialogos())
+            using (WizardInstalacionFormularios w = new WizardInstalacionFormularios())
+            {
+                w.Inicializar();
+                d.Archivo = e.Paquete(42001, "TGF", VariablesGlobales.VersionInterna);
+                Dialogos.Llamar(w, "BtnAbrirClick", null, EventArgs.Empty);
+                Assert.Equal("El módulo se cargó correctamente", d.Mensajes.Last());
+                Assert.True(Instalado("Form_TGF42001_" + VariablesGlobales.VersionInterna));
+                Assert.True(EnMenu("Prueba Form_TGF42001_"));
+
+                d.Archivo = e.Paquete(42002, "TGF", "9");
+                Dialogos.Llamar(w, "BtnAbrirClick", null, EventArgs.Empty);
+                Assert.Contains("no es compatible", d.Mensajes.Last());
+                Assert.False(Instalado("Form_TGF42002_9"));
+
+                // The installed one goes down the update path: its restart question is answered No.
+                d.Archivo = e.Paquete(42001, "TGF", VariablesGlobales.VersionInterna);
+                Dialogos.Llamar(w, "BtnAbrirClick", null, EventArgs.Empty);
+                Assert.Contains("se reiniciara el aplicativo", d.Mensajes.Last());
+            }
+        }
+
+        [Fact]
+        public void DesinstalaLosFormulariosElegidosSalvoLosModulosAbiertos()
+        {
+            using (Escenario e = new Escenario("4204202"))
+            using (Dialogos d = new Dialogos())
+            using (WizardDesinstalacionFormularios w = new WizardDesinstalacionFormularios())
+            {
+                string modulo = "Form_TGF42003_" + VariablesGlobales.VersionInterna, mensaje;
+                string zip = e.Paquete(42003, "TGF", VariablesGlobales.VersionInterna, Escenario.Ruta(VariablesGlobales.XpathPlantillas));
+                Assert.True(new GestorFormulariosCP().InstalarFormulario(zip, out mensaje), mensaje);
+                w.Inicializar();
+                Dialogos.Llamar(w, "DesplegarFormulariosADesinstalar");
+                GestorFormulariosCP g = (GestorFormulariosCP)Dialogos.Campo(w, "gestorFormularios");
+                Assert.Contains(g.dtPlantillas.Rows.Cast<DataRow>(), r => (int)r["Identificador"] == 42003);
+
+                w.CargarModulosAbiertos(new List<int> { 42003 });
+                ((List<int>)Dialogos.Campo(w, "formulariosADesinstalar")).Add(42003);
+                Dialogos.Llamar(w, "BtnDesinstalarClick", null, EventArgs.Empty);
+                Assert.Contains("Existen módulos abiertos", d.Mensajes.Last());
+                Assert.True(Instalado(modulo));
+
+                w.CargarModulosAbiertos(new List<int>());
+                ((List<int>)Dialogos.Campo(w, "formulariosADesinstalar")).Add(42003);
+                Dialogos.Llamar(w, "BtnDesinstalarClick", null, EventArgs.Empty);
+                Assert.Contains("finalizado correctamente", d.Mensajes.Last());
+                Assert.False(Instalado(modulo));
+                Assert.False(EnMenu("Prueba " + modulo));
+            }
+        }
+
+        [Fact]
+        public void ModoActualizacionInstalaLaNuevaVersionDelModulo()
+        {
+            using (Escenario e = new Escenario("4204203"))
+            {
+                string modulo = "Form_TGF42004_" + VariablesGlobales.VersionInterna;
+                string zip = e.Paquete(42004, "TGF", VariablesGlobales.VersionInterna, Escenario.Ruta(VariablesGlobales.XpathPlantillas));
+                using (ActualizacionFormulario f = new ActualizacionFormulario(modulo, "'" + zip + "'"))
+                {
+                    f.Show();
+                    Assert.True(Instalado(modulo));
+                    Assert.True(EnMenu("Prueba " + modulo));
+                }
+            }
+        }
+
+        [Fact]
+        public void GestorListaLasDeclaracionesPorEstadoYPasaLaAccionALaVentanaPrincipal()
+        {
+            using (Escenario e = new Escenario("4204204"))
+            using (PrincipalFalso principal = new PrincipalFalso())
+            {
+                e.Declaracion("01/2026", "IVA", 200, EstadoFormulario.Pendiente);
+                e.Declaracion("02/2026", "IVA", 200, EstadoFormulario.Generado);
+                e.Declaracion("03/2026", "IT", 400, EstadoFormulario.Enviado);
+                foreach (var caso in new[] { Tuple.Create("Pendiente", "01/2026"), Tuple.Create("Generado", "02/2026"), Tuple.Create("Enviado", "03/2026"), Tuple.Create("Todos", "01/2026") })
+                {
+                    using (GestorFormularios g = new GestorFormularios())
+                    {
+                        g.Inicializar(new OpcionFinal { Descripcion = caso.Item1 });
+                        g.Owner = principal;
+                        g.Mostrar();
+                        DataTable t = ((GestorFormulariosCP)Dialogos.Campo(g, "formulariosCp")).dtFormularios;
+                        Assert.Equal(caso.Item1 == "Todos" ? 3 : 1, t.Rows.Count);
+                        Assert.Equal(caso.Item2, t.Rows[0]["Periodo"]);
+
+                        GridView vista = (GridView)Dialogos.Campo(g, "gridView");
+                        Dialogos.Llamar(g, "GridViewRowCellClick", vista, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, vista.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "gridColumnEditar")));
+                        Assert.Equal("Editar", principal.Metodo);
+                        Assert.Equal(caso.Item2, principal.Cabecera.Periodo);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void VectorDeObligacionesYVencimientosSalenDelArchivoDeActualizacion()
+        {
+            using (Escenario e = new Escenario("4204205"))
+            {
+                DateTime hoy = DateTime.Now.Date;
+                e.Declaracion("01/2026", "IVA", 200, EstadoFormulario.Generado);
+                e.Declaracion("02/2026", "IVA", 200, EstadoFormulario.Generado);
+                e.Actualizacion(
+                    new Obligacion { SiglaImpuesto = "IVA", CodFormulario = 200, Periodicidad = 1, PeriodoAPresentar = "01/2026", ProximoVencimiento = hoy.AddDays(5) },
+                    new Obligacion { SiglaImpuesto = "IVA", CodFormulario = 200, Periodicidad = 1, PeriodoAPresentar = "02/2026", ProximoVencimiento = hoy.AddDays(-5) },
+                    new Obligacion { SiglaImpuesto = "IT", CodFormulario = 400, Periodicidad = 1, PeriodoAPresentar = "02/2026", ProximoVencimiento = hoy.AddDays(5) },
+                    new Obligacion { SiglaImpuesto = "IUE", CodFormulario = 500, Periodicidad = 12 });
+
+                VariablesGlobales.TipoContribuyente = 1;
+                using (VectorObligaciones v = new VectorObligaciones())
+                {
+                    v.Inicializar();
+                    Assert.Equal(4, ((List<Obligacion>)((DevExpress.XtraGrid.GridControl)Dialogos.Campo(v, "gridControlObligaciones")).DataSource).Count);
+                    Assert.StartsWith("Vector de Obligaciones actualizado a fecha: ", ((Label)Dialogos.Campo(v, "lblMensaje")).Text);
+                }
+
+                using (Vencimientos v = new Vencimientos())
+                {
+                    v.Inicializar();
+                    v.Mostrar();
+                    DataTable t = ((GestorFormulariosCP)Dialogos.Campo(v, "formulariosCp")).dtVencimientos;
+                    Assert.Equal(new[] { "INCOMPLETO", "VENCIDO", "PENDIENTE" }, t.Rows.Cast<DataRow>().Select(r => (string)r["Estado"]));
+                    Assert.Equal(new[] { true, true, false }, t.Rows.Cast<DataRow>().Select(r => (bool)r["PermiteDeclarar"]));
+                }
+            }
+        }
+    }
+}
