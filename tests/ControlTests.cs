@@ -161,7 +161,7 @@ namespace Facilito.Tests
             var generales = usuarios.RecuperarParametricasGenerales();
             if (!existia) File.Delete(archivo);
             Assert.Single(generales, p => p.Tipo == TipoParametrica.LugarExpedicion);
-            Assert.Single(generales, p => p.Tipo == TipoParametrica.TipoDocumento);
+            Assert.Single(generales, p => p.Tipo == TipoParametrica.TipoDocumentoIdentificacion);
 
             Ingresar(Nit);
             var formularios = new OperacionesFormulario().RecuperarFormulariosServicio("INDEPENDIENTE");

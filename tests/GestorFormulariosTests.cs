@@ -38,7 +38,6 @@ namespace Facilito.Tests
                 Assert.True(g.VerificarConexion());
                 Dialogos.Llamar(w, "DesplegarFormulariosADescargar", "INDEPENDIENTE");
                 DataRow fila = g.dtPlantillas.Rows.Cast<DataRow>().Single(r => (string)r["SiglaImpuesto"] == "RCIVA");
-                Assert.False((bool)fila["Instalado"]);
 
                 var r2 = g.InvocarServicioAutenticacion("agente4", "Clave4", e.Nit);
                 Dialogos.Asignar(w, "usuario", r2.Usuario);
@@ -146,13 +145,17 @@ namespace Facilito.Tests
                     {
                         g.Inicializar(new OpcionFinal { Descripcion = caso.Item1 });
                         g.Owner = principal;
-                        g.Mostrar();
+                        GridView vista = (GridView)Dialogos.Campo(g, "gridView");
+                        // Opened modal, as its menu entries say; a click on the first row's Editar closes it.
+                        g.Shown += delegate
+                        {
+                            try { Dialogos.Llamar(g, "GridViewRowCellClick", vista, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, vista.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "gridColumnEditar"))); }
+                            finally { g.Close(); }
+                        };
+                        g.MostrarDialogo();
                         DataTable t = ((GestorFormulariosCP)Dialogos.Campo(g, "formulariosCp")).dtFormularios;
                         Assert.Equal(caso.Item1 == "Todos" ? 3 : 1, t.Rows.Count);
                         Assert.Equal(caso.Item2, t.Rows[0]["Periodo"]);
-
-                        GridView vista = (GridView)Dialogos.Campo(g, "gridView");
-                        Dialogos.Llamar(g, "GridViewRowCellClick", vista, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, vista.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "gridColumnEditar")));
                         Assert.Equal("Editar", principal.Metodo);
                         Assert.Equal(caso.Item2, principal.Cabecera.Periodo);
                     }

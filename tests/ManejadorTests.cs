@@ -49,6 +49,7 @@ namespace Facilito.Tests
             string resultado;
             Plantilla plantilla = new OperacionesFormulario().InstalarFormulario(paquete, out resultado);
             Assert.True(plantilla != null, resultado);
+            File.Delete(paquete);
             IFormularios formulario = (IFormularios)FacilitoCp.CrearInstanciaFormulario(plantilla.OpcionMenu);
             formulario.Identificador = plantilla.OpcionMenu.Nombre;
             formulario.Inicializar();

@@ -12,7 +12,7 @@ SERVIDOR=$!
 trap 'kill $SERVIDOR 2>/dev/null || true' EXIT
 for i in $(seq 1 60); do (exec 3<>/dev/tcp/127.0.0.1/8085) 2>/dev/null && break; sleep 0.5; done
 set +e
-xvfb-run -a mono "$RUNNER" bin/Tests.dll -noshadow -parallel none | tee "$HOME/xunit.txt"
+xvfb-run -a mono "$RUNNER" bin/Tests.dll -noshadow -parallel none ${XUNIT_ARGS:-} | tee "$HOME/xunit.txt"
 STATUS=${PIPESTATUS[0]}
 set -e
 awk -F'[:,]' '/Total: [0-9]+, Errors/ { t=$2; e=$4; f=$6; s=$8; printf "%d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s }' "$HOME/xunit.txt"

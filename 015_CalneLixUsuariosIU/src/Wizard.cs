@@ -283,7 +283,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
                 #endregion
 
                 #region Inicialización del combo del tipo de documento.
-                var parametricaDocumento = parametricaAgente.Single(p => p.Tipo == TipoParametrica.TipoDocumento);
+                var parametricaDocumento = parametricaAgente.Single(p => p.Tipo == TipoParametrica.TipoDocumentoIdentificacion);
                 // Limpia el combo
                 cmbTipoDocumento.Items.Clear();
                 // Recorre todos los items de la paramétrica.
@@ -650,7 +650,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
                 // needs exactly one LugarExpedicion and exactly one TipoDocumento parametric;
                 // Single throws InvalidOperationException when there are none or several.
                 var parametricaLugarExp = parametricaAgente.Single(p => p.Tipo == TipoParametrica.LugarExpedicion);
-                var parametricaDoc = parametricaAgente.Single(p => p.Tipo == TipoParametrica.TipoDocumento);
+                var parametricaDoc = parametricaAgente.Single(p => p.Tipo == TipoParametrica.TipoDocumentoIdentificacion);
                 // Any tipoParametrica other than these two labels falls through and passes, so
                 // callers must use these exact strings.
                 switch (tipoParametrica)

@@ -13,15 +13,13 @@ namespace EVRITEC.Elsavan.ControlFacilito.EN
         FormulariosADescargarIndependiente = 2,
         /// <summary> Define los formularios disponibles dentro de la descarga.</summary>
         FormulariosADescargarDependiente = 3,
-        /// <summary> Define los tipos de documentos de identificación.</summary>
-        TipoDocumento = 4,
         /// <summary> Define los bancos.</summary>
-        BANCOS = 5,
+        BANCOS = 4,
         /// <summary> Define las aduanas.</summary>
-        ADUANAS = 6,
+        ADUANAS = 5,
         /// <summary> Define los formularios disponibles para el contribuyente.</summary>
-        FORMULARIOSDISPONIBLES = 7,
+        FORMULARIOSDISPONIBLES = 6,
         /// <summary> Define los formularios disponibles para los dependientes.</summary>
-        FORMULARIOSDEPENDIENTES = 8
+        FORMULARIOSDEPENDIENTES = 7
     }
 }

@@ -105,7 +105,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
                     cmbExpedicion.Items.Add(new ItemComboBox(((object[]) item.Parametro)[(int) paramExpedicion.IndiceText].ToString(), ((object[]) item.Parametro)[(int) paramExpedicion.IndiceValue].ToString()));         
                 }
 
-                ParametricaFacilito tipoDoc = parametricas.Single(p => p.Tipo == TipoParametrica.TipoDocumento);
+                ParametricaFacilito tipoDoc = parametricas.Single(p => p.Tipo == TipoParametrica.TipoDocumentoIdentificacion);
                 cmbTipoDocumento.Items.Clear();
                 foreach (Item item in tipoDoc.Items)
                 {
@@ -362,7 +362,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
                 // once in the list or Single throws. An unrecognised tipoParametrica adds no
                 // error.
                 ParametricaFacilito paramExpedicion = parametricasGenerales.Single(p => p.Tipo == TipoParametrica.LugarExpedicion);
-                ParametricaFacilito paramTipoDoc = parametricasGenerales.Single(p => p.Tipo == TipoParametrica.TipoDocumento);
+                ParametricaFacilito paramTipoDoc = parametricasGenerales.Single(p => p.Tipo == TipoParametrica.TipoDocumentoIdentificacion);
                 switch (tipoParametrica)
                 {
                     case "LugarExpedicion":

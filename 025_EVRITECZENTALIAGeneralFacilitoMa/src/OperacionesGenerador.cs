@@ -82,9 +82,9 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
                             // folder.
                             compilerParams.OutputAssembly = rutaLocalAmbiente + "\\ReglaEspecifica" + nombreGrilla + ".dll";
                             //Añado los assemblies al proyecto.
-                            compilerParams.ReferencedAssemblies.Add("system.dll");
-                            compilerParams.ReferencedAssemblies.Add("system.data.dll");
-                            compilerParams.ReferencedAssemblies.Add("system.xml.dll");
+                            compilerParams.ReferencedAssemblies.Add("System.dll");
+                            compilerParams.ReferencedAssemblies.Add("System.Data.dll");
+                            compilerParams.ReferencedAssemblies.Add("System.Xml.dll");
                             compilerParams.ReferencedAssemblies.Add(rutaLocalAmbiente + "\\EVRITEC.ZENTALIA.General.Facilito.Manejador.CN.dll");
                             //Realizo la compilación
                             var results = codeProvider.CompileAssemblyFromSource(compilerParams, item.CodigoEjecucion);

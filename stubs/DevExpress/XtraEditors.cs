@@ -49,19 +49,26 @@ namespace DevExpress.XtraEditors
     /// <summary>Shows the message through MessageBox.</summary>
     public static class XtraMessageBox
     {
+        /// <summary>Stand-in only: when set (by tests), answers in place of the shown box.</summary>
+        public static Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> Respuesta;
+
         public static DialogResult Show(string text)
         {
-            return MessageBox.Show(text);
+            return Show(null, text, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(text, caption, buttons, icon);
+            return Show(null, text, caption, buttons, icon);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(owner, text, caption, buttons, icon);
+            if (Respuesta != null)
+            {
+                return Respuesta(text, caption, buttons, icon);
+            }
+            return owner == null ? MessageBox.Show(text, caption, buttons, icon) : MessageBox.Show(owner, text, caption, buttons, icon);
         }
     }
 
@@ -118,16 +125,29 @@ namespace DevExpress.XtraEditors
 
     public class PanelControl : Panel, ISupportInitialize
     {
+        private BorderStyles estiloBorde;
+
         public PanelControl()
         {
             this.Appearance = new AppearanceObject();
             this.Appearance.Vincular(this);
             this.LookAndFeel = new UserLookAndFeel();
+            this.BorderStyle = BorderStyles.Default;
         }
 
         public AppearanceObject Appearance { get; private set; }
         public UserLookAndFeel LookAndFeel { get; private set; }
-        public new BorderStyles BorderStyle { get; set; }
+
+        public new BorderStyles BorderStyle
+        {
+            get { return this.estiloBorde; }
+            set
+            {
+                this.estiloBorde = value;
+                base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None
+                    : (value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle);
+            }
+        }
 
         public void BeginInit()
         {

@@ -796,14 +796,25 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void RejillaCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= this.visibles.Count)
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.ColumnIndex < this.visibles.Count)
             {
-                return;
+                this.PulsarCelda(e.RowIndex, this.visibles[e.ColumnIndex], new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
             }
-            this.filaFoco = e.RowIndex;
-            this.columnaFoco = this.visibles[e.ColumnIndex];
-            RowCellClickEventArgs argumentos = new RowCellClickEventArgs(new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta), e.RowIndex, this.columnaFoco);
-            argumentos.CellValue = this.GetRowCellValue(e.RowIndex, this.columnaFoco);
+        }
+
+        /// <summary>Stand-in only: focuses the cell and raises RowCellClick, as a click on it does.</summary>
+        public void PulsarCelda(int rowHandle, GridColumn column)
+        {
+            this.PulsarCelda(rowHandle, column, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        private void PulsarCelda(int rowHandle, GridColumn column, MouseEventArgs raton)
+        {
+            this.filaFoco = rowHandle;
+            this.columnaFoco = column;
+            this.MoverCeldaActual();
+            RowCellClickEventArgs argumentos = new RowCellClickEventArgs(raton, rowHandle, column);
+            argumentos.CellValue = this.GetRowCellValue(rowHandle, column);
             if (this.RowCellClick != null)
             {
                 this.RowCellClick(this, argumentos);

@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraWizard
 {
@@ -335,7 +336,7 @@ namespace DevExpress.XtraWizard
             {
                 if (!string.IsNullOrEmpty(validacion.ErrorText))
                 {
-                    MessageBox.Show(this.FindForm(), validacion.ErrorText, this.seleccionada.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    XtraMessageBox.Show(this.FindForm(), validacion.ErrorText, this.seleccionada.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 return false;
             }

@@ -97,7 +97,7 @@ namespace FormularioMuestra
             comboMes.DataSource = manejador.ObtenerMeses().ToList();
             comboMes.DisplayMember = "Value";
             comboMes.ValueMember = "Key";
-            comboGestion.DataSource = manejador.ObtenerGestiones(DateTime.Now.Year - 5, 5).Values.ToList();
+            comboGestion.DataSource = manejador.ObtenerGestiones(2000, DateTime.Now.Year - 2000).Values.ToList();
             gridDetalle.DataSource = datos;
             gridErrores.DataSource = tablaErrores;
             PropiedadInicializar = PropiedadNuevo = PropiedadGuardar = PropiedadGuardarComo = PropiedadCerrar = true;

@@ -206,7 +206,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
                     cmbExpedicion.Items.Add(new ItemComboBox(item.Parametro[parametricaExpedicion.IndiceText].ToString(), item.Parametro[parametricaExpedicion.IndiceValue].ToString()));
                 }
 
-                var parametricaTipoDocumento = listaParametricas.Single(p => p.Tipo == TipoParametrica.TipoDocumento);
+                var parametricaTipoDocumento = listaParametricas.Single(p => p.Tipo == TipoParametrica.TipoDocumentoIdentificacion);
                 cmbTipoDocumento.Items.Clear();
                 foreach (var item in parametricaTipoDocumento.Items)
                 {
@@ -504,7 +504,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
             if (requerido)
             {
                 var parametricaExpedicion = listaParametricas.Single(p => p.Tipo == TipoParametrica.LugarExpedicion);
-                var parametricaTipoDocumento = listaParametricas.Single(p => p.Tipo == TipoParametrica.TipoDocumento);
+                var parametricaTipoDocumento = listaParametricas.Single(p => p.Tipo == TipoParametrica.TipoDocumentoIdentificacion);
 
                 // A mismatch is recorded only in errores by VerificarParametrica. The save handler
                 // decides by errores.Count, so that list is what stops the save here.

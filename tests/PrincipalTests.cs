@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.Facilito.PrincipalFacilito.CP;
+using EVRITEC.Elsavan.PrincipalFacilito;
+using Xunit;
+using static Facilito.Tests.ApoyoPrincipal;
+
+namespace Facilito.Tests
+{
+    /// <summary>The program's start (024 Program.Main) and the main window's menus. Taxpayer ids 71xxxxx.</summary>
+    public class PrincipalTests
+    {
+        private static void Main(params string[] argumentos)
+        {
+            typeof(Principal).Assembly.GetType("EVRITEC.Elsavan.PrincipalFacilito.Program").GetMethod("Main", Todo).Invoke(null, new object[] { argumentos });
+        }
+
+        private static List<string> Mosaicos(Principal principal)
+        {
+            return ((FlowLayoutPanel)Campo(principal, "flpMenuGrafico")).Controls.Cast<MenuGrafico>().Select(m => m.Opcion).ToList();
+        }
+
+        private static void Pulsar(Principal principal, string identificador)
+        {
+            RibbonControl ribbon = (RibbonControl)Campo(principal, "ribbonControl");
+            ribbon.Items.Cast<BarItem>().Single(i => i.AccessibleName == identificador).PerformClick();
+        }
+
+        private static void PulsarMosaico(Principal principal, string nombre)
+        {
+            MenuGrafico mosaico = ((FlowLayoutPanel)Campo(principal, "flpMenuGrafico")).Controls.Cast<MenuGrafico>().Single(m => m.Opcion == nombre);
+            Llamar(mosaico, "BtnMenuGraficoClick", mosaico, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void Inicio_SinContribuyente_AsistenteIngresoYVentanaPrincipal_LuegoSoloIngreso()
+        {
+            const string nit = "7100001", clave = "clave71";
+            string usuarios = Path.Combine(Personal, "Facilito"), aparte = usuarios + "-aparte71";
+            bool habia = Directory.Exists(usuarios);
+            if (habia)
+            {
+                Directory.Move(usuarios, aparte);
+            }
+
+            try
+            {
+                List<string> mosaicos = null, paginas = null;
+                Func<Form, bool> conducir = f =>
+                {
+                    if (f.GetType().Name == "Wizard")
+                    {
+                        // What the wizard's registration page adds before its Finish button saves it.
+                        ((EVRITEC.Elsavan.Facilito.Usuarios.CP.UsuariosCp)Campo(f, "usuariosCp")).AdicionarContribuyente(Nuevo(new EVRITEC.Elsavan.Facilito.Usuarios.CP.UsuariosCp(), nit, clave));
+                        Llamar(f, "WizardControlFinishClick", f, new System.ComponentModel.CancelEventArgs());
+                        return true;
+                    }
+
+                    if (f.GetType().Name == "Autenticacion")
+                    {
+                        Ingresar(f, nit, clave);
+                        return true;
+                    }
+
+                    Principal principal = f as Principal;
+                    if (principal != null)
+                    {
+                        mosaicos = Mosaicos(principal);
+                        paginas = ((RibbonControl)Campo(principal, "ribbonControl")).Pages.Cast<RibbonPage>().Select(p => p.Text).ToList();
+                    }
+
+                    return false;
+                };
+
+                using (VigiaVentanas vigia = new VigiaVentanas(conducir))
+                {
+                    Main();
+                    Assert.Equal(new[] { "Wizard", "Autenticacion", "Principal" }, vigia.Vistas);
+                }
+
+                Assert.Equal(new[] { "Mis Herramientas", "Mis Declaraciones", "Instalar Formularios", "Pizarra Tributaria", "Vencimientos", "Consultas en Línea", "Cambiar Usuario" }, mosaicos);
+                Assert.Equal(new[] { "Formularios", "Usuario", "Ayuda" }, paginas);
+
+                using (VigiaVentanas vigia = new VigiaVentanas(conducir))
+                {
+                    Main();
+                    Assert.Equal(new[] { "Autenticacion", "Principal" }, vigia.Vistas);
+                }
+            }
+            finally
+            {
+                Borrar(nit);
+                if (habia)
+                {
+                    Directory.Delete(usuarios, true);
+                    Directory.Move(aparte, usuarios);
+                }
+            }
+        }
+
+        [Fact]
+        public void Inicio_DosArgumentos_AbreLaActualizacionDelModulo()
+        {
+            string titulo = null;
+            using (VigiaVentanas vigia = new VigiaVentanas(f =>
+            {
+                if (f.GetType().Name == "ActualizacionFormulario")
+                {
+                    titulo = ((Control)Campo(f, "LblTitulo")).Text;
+                }
+
+                return false;
+            }))
+            {
+                Main("Form_PRUEBA71", "'Form_PRUEBA71.zip'");
+                Assert.Equal("ActualizacionFormulario", vigia.Vistas.First());
+            }
+
+            Assert.Equal("Actualización Modulo: Form_PRUEBA71", titulo);
+        }
+
+        [Fact]
+        public void MenuSuperior_CadaHerramientaAbreLaVentanaQueNombra()
+        {
+            const string nit = "7100002";
+            Crear(nit, "clave72");
+            try
+            {
+                using (Principal principal = new Principal(nit))
+                {
+                    FacilitoCp cp = (FacilitoCp)Campo(principal, "facilitoCp");
+                    List<OpcionMenu> herramientas = cp.MenuSuperior.subOpciones.Cast<OpcionCompuesta>().SelectMany(p => p.subOpciones.Cast<OpcionCompuesta>())
+                        .SelectMany(g => g.subOpciones).Where(o => o.TipoEnlace == TipoEnlace.Aplicativo).ToList();
+                    Assert.Equal(15, herramientas.Count);
+                    foreach (OpcionMenu herramienta in herramientas)
+                    {
+                        using (VigiaVentanas vigia = new VigiaVentanas())
+                        {
+                            Pulsar(principal, herramienta.Identificador);
+                            Assert.Contains(herramienta.Intancia, vigia.Vistas);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Borrar(nit);
+            }
+        }
+
+        [Fact]
+        public void Version_MuestraLasVersionesDelPrograma()
+        {
+            const string nit = "7100003", clave = "clave73";
+            Crear(nit, clave);
+            string mostrada = null;
+            try
+            {
+                using (new VigiaVentanas(f =>
+                {
+                    if (f.GetType().Name == "Autenticacion")
+                    {
+                        Ingresar(f, nit, clave);
+                        return true;
+                    }
+
+                    if (f is Principal)
+                    {
+                        f.BeginInvoke(new Action(() => { Pulsar((Principal)f, "OP-3-1-4"); f.Close(); }));
+                        return true;
+                    }
+
+                    if (f.GetType().Name == "Version")
+                    {
+                        Control panel = (Control)Campo(f, "panelVersion1");
+                        mostrada = ((Label)Campo(panel, "lblAssemblyVersion")).Text + " " + ((Label)Campo(panel, "lblAssemblyFileVersion")).Text;
+                    }
+
+                    return false;
+                }))
+                {
+                    Main();
+                }
+            }
+            finally
+            {
+                Borrar(nit);
+            }
+
+            Assert.Equal("Assembly Version: 1.1.0.5 Assembly File Version: 1.1.0.5", mostrada);
+        }
+
+        [Fact]
+        public void Mosaicos_EntranAlCompuestoYVuelvenConVolverOInicio_SalirCierra()
+        {
+            const string nit = "7100004";
+            Crear(nit, "clave74");
+            try
+            {
+                Principal principal = new Principal(nit);
+                List<string> inicio = Mosaicos(principal);
+                PulsarMosaico(principal, "Mis Herramientas");
+                Assert.Equal(new[] { "Mis Datos", "Cambiar Contraseña", "Copia de Seguridad", "Restaurar Usuario", "Actualizar Parámetros", "Versión", "Volver" }, Mosaicos(principal));
+                PulsarMosaico(principal, "Volver");
+                Assert.Equal(inicio, Mosaicos(principal));
+
+                PulsarMosaico(principal, "Mis Herramientas");
+                RibbonControl ribbon = (RibbonControl)Campo(principal, "ribbonControl");
+                ribbon.Toolbar.ItemLinks.Cast<BarItemLink>().Single(l => l.Item.Caption == "Inicio").Item.PerformClick();
+                Assert.Equal(inicio, Mosaicos(principal));
+
+                principal.Show();
+                ribbon.Toolbar.ItemLinks.Cast<BarItemLink>().Single(l => l.Item.Caption == "Salir").Item.PerformClick();
+                Assert.True(principal.IsDisposed || !principal.Visible);
+            }
+            finally
+            {
+                Borrar(nit);
+            }
+        }
+
+        [Fact]
+        public void CambiarUsuario_RehusadoConUnFormularioAbierto_SinElPideIngreso()
+        {
+            const string nit = "7100005";
+            Crear(nit, "clave75");
+            List<string> avisos = new List<string>();
+            XtraMessageBox.Respuesta = (texto, titulo, botones, icono) => { avisos.Add(texto); return DialogResult.OK; };
+            try
+            {
+                using (Principal principal = new Principal(nit))
+                {
+                    XtraTabControl pestanas = (XtraTabControl)Campo(principal, "xtraTabControl");
+                    XtraTabPage formulario = new XtraTabPage { Text = "IVA-200-01/2024", AccessibleName = "TabFORM" };
+                    pestanas.TabPages.Add(formulario);
+                    using (VigiaVentanas vigia = new VigiaVentanas())
+                    {
+                        PulsarMosaico(principal, "Cambiar Usuario");
+                        Assert.Empty(vigia.Vistas);
+                        Assert.StartsWith("No puede cambiar de usuario", Assert.Single(avisos));
+                    }
+
+                    pestanas.TabPages.Remove(formulario);
+                    using (VigiaVentanas vigia = new VigiaVentanas())
+                    {
+                        PulsarMosaico(principal, "Cambiar Usuario");
+                        Assert.Equal(new[] { "Autenticacion" }, vigia.Vistas);
+                    }
+                }
+            }
+            finally
+            {
+                XtraMessageBox.Respuesta = null;
+                Borrar(nit);
+            }
+        }
+
+        [Fact]
+        public void CorreoYEnlaceWeb_EntreganSuDireccionAlSistema()
+        {
+            const string nit = "7100006";
+            Crear(nit, "clave76");
+            // Mono hands a URL it cannot run to the system by looking it up on PATH; a script named
+            // like the address stands for the mail program and the browser, and leaves a mark.
+            string sistema = Path.Combine(Path.GetTempPath(), "sistema71-" + Guid.NewGuid().ToString("N"));
+            string marca = Path.Combine(sistema, "entregadas.txt");
+            string[] direcciones =
+            {
+                "mailto:soporte.facilito@tributos.example?Subject=Solicitud Informacion FACILITO&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO",
+                "mailto:informaciontributaria@tributos.example?Subject=Solicitud Informacion&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO",
+                "http:/127.0.0.1:8085/Enlaces?opcion=Consultas&nit=" + nit,
+            };
+            foreach (string direccion in direcciones)
+            {
+                string archivo = Path.Combine(sistema, direccion);
+                Directory.CreateDirectory(Path.GetDirectoryName(archivo));
+                File.WriteAllText(archivo, "#!/bin/sh\necho x >> '" + marca + "'\n");
+                Process.Start("chmod", "+x '" + archivo + "'").WaitForExit();
+            }
+
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", sistema + ":" + path);
+            try
+            {
+                using (Principal principal = new Principal(nit))
+                {
+                    Pulsar(principal, "OP-3-1-1");
+                    Pulsar(principal, "OP-3-1-2");
+                    PulsarMosaico(principal, "Consultas en Línea");
+                }
+
+                for (int i = 0; i < 50 && (!File.Exists(marca) || File.ReadAllLines(marca).Length < 3); i++)
+                {
+                    Thread.Sleep(100);
+                }
+
+                Assert.Equal(3, File.ReadAllLines(marca).Length);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(sistema, true);
+                Borrar(nit);
+            }
+        }
+
+        [Fact]
+        public void Apariencia_ElBotonDeEstiloCambiaLaPiel()
+        {
+            const string nit = "7100007";
+            Crear(nit, "clave77");
+            try
+            {
+                using (Principal principal = new Principal(nit))
+                {
+                    RibbonControl ribbon = (RibbonControl)Campo(principal, "ribbonControl");
+                    BackstageViewTabItem apariencia = ((BackstageViewControl)ribbon.ApplicationButtonDropDownControl).Items.OfType<BackstageViewTabItem>().Single();
+                    SimpleButton boton = apariencia.ContentControl.Controls.OfType<SimpleButton>().Single(b => b.Text == "Metropolis");
+                    Llamar(boton, "OnClick", EventArgs.Empty);
+                    Assert.Equal("Metropolis", ((BarAndDockingController)Campo(principal, "barAndDockingController")).LookAndFeel.SkinName);
+                    Assert.Equal("Metropolis", ((PictureEdit)Campo(principal, "dxPeCallCenter")).LookAndFeel.SkinName);
+                }
+            }
+            finally
+            {
+                Borrar(nit);
+            }
+        }
+
+        [Fact]
+        public void CopiaAutomatica_AlIniciarSoloSiNingunaEsReciente()
+        {
+            const string nit = "7100008";
+            Crear(nit, "clave78");
+            string copias = Path.Combine(Personal, "BackupsFacilito", nit);
+            try
+            {
+                new Principal(nit).Dispose();
+                string copia = Assert.Single(Directory.GetFiles(copias, "Backup_*.zip"));
+
+                // Renamed so a new copy would not take its name; it stays recent, so none is made.
+                File.Move(copia, Path.Combine(copias, "Backup_2000_01_01_00_00.zip"));
+                new Principal(nit).Dispose();
+                Assert.Equal("Backup_2000_01_01_00_00.zip", Path.GetFileName(Assert.Single(Directory.GetFiles(copias, "Backup_*.zip"))));
+            }
+            finally
+            {
+                Borrar(nit);
+            }
+        }
+    }
+}
