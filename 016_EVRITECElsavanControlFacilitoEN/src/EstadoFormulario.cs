@@ -12,8 +12,6 @@ namespace EVRITEC.Elsavan.ControlFacilito.EN
         /// <summary>Formulario enviado</summary>
         Enviado = 2,
         /// <summary>Busqueda histórica evritec definición en el estado del formulario</summary>
-        Todos = 3,
-        /// <summary>Formulario archivado</summary>
-        Archivado = 4
+        Todos = 3
     }
 }

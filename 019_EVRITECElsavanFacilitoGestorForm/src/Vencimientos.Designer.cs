@@ -98,7 +98,7 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
                     case "gridColumnDeclarar":
                         if (row[6].ToString() == "True")
                         {
-                            var listaFormularios = formulariosCp.ObtenerFormulariosUsuario(EstadoFormulario.Archivado);
+                            var listaFormularios = formulariosCp.ObtenerFormulariosUsuario(EstadoFormulario.Todos);
                             cabecera = listaFormularios.SingleOrDefault(f => f.Periodo == row[1].ToString() && f.Impuesto == row[2].ToString() && f.Formulario.ToString() == row[3].ToString());
                             accion = "Editar";
                         }
