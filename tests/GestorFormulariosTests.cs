@@ -192,6 +192,15 @@ namespace Facilito.Tests
                     DataTable t = ((GestorFormulariosCP)Dialogos.Campo(v, "formulariosCp")).dtVencimientos;
                     Assert.Equal(new[] { "INCOMPLETO", "VENCIDO", "PENDIENTE" }, t.Rows.Cast<DataRow>().Select(r => (string)r["Estado"]));
                     Assert.Equal(new[] { true, true, false }, t.Rows.Cast<DataRow>().Select(r => (bool)r["PermiteDeclarar"]));
+                    // Declarar on a due date with a saved declaration hands it to the main window.
+                    using (PrincipalFalso principal = new PrincipalFalso())
+                    {
+                        v.Owner = principal;
+                        GridView vista = (GridView)Dialogos.Campo(v, "gridView");
+                        Dialogos.Llamar(v, "GridViewRowCellClick", vista, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, vista.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "gridColumnDeclarar")));
+                        Assert.Equal("Editar", principal.Metodo);
+                        Assert.Equal("01/2026", principal.Cabecera.Periodo);
+                    }
                 }
             }
         }
