@@ -16,7 +16,7 @@ namespace Facilito.Tests
     internal sealed class VigiaVentanas : IDisposable
     {
         public readonly List<string> Vistas = new List<string>();
-        private readonly HashSet<Form> tratadas = new HashSet<Form>();
+        private readonly HashSet<Form> tratadas = new HashSet<Form>(), cerrar = new HashSet<Form>();
         private readonly Func<Form, bool> accion;
         private readonly Timer timer = new Timer { Interval = 100 };
 
@@ -29,18 +29,21 @@ namespace Facilito.Tests
 
         private void Revisar(object sender, EventArgs e)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            List<Form> abiertas = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired).ToList();
+            foreach (Form f in abiertas.Where(f => this.tratadas.Add(f)).ToList())
             {
-                if (!f.Visible || f.InvokeRequired || !this.tratadas.Add(f))
-                {
-                    continue;
-                }
-
                 this.Vistas.Add(f.GetType().Name);
                 if (this.accion == null || !this.accion(f))
                 {
-                    f.Close();
+                    this.cerrar.Add(f);
                 }
+            }
+
+            // One a tick, the newest first: a window under a modal one closes once that one has.
+            Form ultima = abiertas.LastOrDefault(f => this.cerrar.Contains(f));
+            if (ultima != null)
+            {
+                ultima.Close();
             }
         }
 

@@ -21,9 +21,22 @@ namespace Facilito.Tests
     /// <summary>The program's start (024 Program.Main) and the main window's menus. Taxpayer ids 71xxxxx.</summary>
     public class PrincipalTests
     {
+        /// <summary>Runs the program's own start (024 Program.Main) in this test domain.</summary>
         private static void Main(params string[] argumentos)
         {
-            typeof(Principal).Assembly.GetType("EVRITEC.Elsavan.PrincipalFacilito.Program").GetMethod("Main", Todo).Invoke(null, new object[] { argumentos });
+            AppDomain.CurrentDomain.ExecuteAssembly(typeof(Principal).Assembly.Location, argumentos);
+        }
+
+        /// <summary>The login and version windows read the entry assembly, which a started program has.</summary>
+        private static void ComoProgramaIniciado()
+        {
+            if (Assembly.GetEntryAssembly() == null)
+            {
+                using (new VigiaVentanas())
+                {
+                    Main();
+                }
+            }
         }
 
         private static List<string> Mosaicos(Principal principal)
@@ -134,6 +147,7 @@ namespace Facilito.Tests
         public void MenuSuperior_CadaHerramientaAbreLaVentanaQueNombra()
         {
             const string nit = "7100002";
+            ComoProgramaIniciado();
             Crear(nit, "clave72");
             try
             {
@@ -234,6 +248,7 @@ namespace Facilito.Tests
         public void CambiarUsuario_RehusadoConUnFormularioAbierto_SinElPideIngreso()
         {
             const string nit = "7100005";
+            ComoProgramaIniciado();
             Crear(nit, "clave75");
             List<string> avisos = new List<string>();
             XtraMessageBox.Respuesta = (texto, titulo, botones, icono) => { avisos.Add(texto); return DialogResult.OK; };

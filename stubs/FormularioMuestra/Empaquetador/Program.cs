@@ -1,5 +1,5 @@
 // Stand-in's packaging step (the tax administration's own form packaging can't be had): builds the sample
-// form's package bin\servidor\Formularios\Form_RCIVA110_{VersionInterna}.zip from bin\FormularioMuestra\
+// form's package bin\servidor\Formularios\Form_RCIVA110_{VersionInterna}.zip from stubs\FormularioMuestra\bin\
 // and the template sources in stubs\FormularioMuestra\Plantillas, with the program's own code: the rule
 // code compressed by Compresion, the "Grilla" template encrypted by Utilitarios.Encrypt, the Plantilla
 // written by UtilitariosCP and the folder zipped by UtilitariosCP.Comprimir with the CadenaMagica.
@@ -33,7 +33,7 @@ namespace Empaquetador
             plantilla.GetElementsByTagName("Codigo")[0].InnerText = new Compresion().ComprimirCadena(File.ReadAllText(Path.Combine(fuentes, "ReglaEspecificaF110Detalle.cs")));
             Utilitarios.Encrypt(plantilla, Transformador.Raiz);
             plantilla.Save(Path.Combine(Path.Combine(carpeta, "Plantillas"), "F110Detalle.xml"));
-            File.Copy(Path.Combine(Path.Combine(raiz, "FormularioMuestra"), "FormularioMuestra.dll"), Path.Combine(carpeta, "FormularioMuestra.dll"));
+            File.Copy(Path.Combine(Path.Combine(args[0], "bin"), "FormularioMuestra.dll"), Path.Combine(carpeta, "FormularioMuestra.dll"));
 
             Plantilla formulario = new Plantilla
             {
