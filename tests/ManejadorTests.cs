@@ -67,12 +67,12 @@ namespace Facilito.Tests
             return formulario;
         }
 
-        private static DataTable Tabla(IFormularios formulario, string grilla)
+        internal static DataTable Tabla(IFormularios formulario, string grilla)
         {
             return (DataTable)((DataGridView)((Form)formulario).Controls.Find(grilla, true)[0]).DataSource;
         }
 
-        private static void Llenar(IFormularios formulario, long nit, long factura, decimal importe)
+        internal static void Llenar(IFormularios formulario, long nit, long factura, decimal importe)
         {
             Tabla(formulario, "gridDetalle").Rows.Add(null, nit, factura, 12345678L, new DateTime(2024, 3, 5), importe, "7A-3F-11");
         }

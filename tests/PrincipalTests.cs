@@ -10,7 +10,11 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
+using EVRITEC.Elsavan.ControlFacilito.CP;
 using EVRITEC.Elsavan.ControlFacilito.EN;
+using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
+using EVRITEC.Elsavan.Facilito.GestorFormularios.CP;
+using EVRITEC.Elsavan.Facilito.GestorFormularios.IU;
 using EVRITEC.Elsavan.Facilito.PrincipalFacilito.CP;
 using EVRITEC.Elsavan.PrincipalFacilito;
 using Xunit;
@@ -199,6 +203,9 @@ namespace Facilito.Tests
                     {
                         Control panel = (Control)Campo(f, "panelVersion1");
                         mostrada = ((Label)Campo(panel, "lblAssemblyVersion")).Text + " " + ((Label)Campo(panel, "lblAssemblyFileVersion")).Text;
+                        // The main window opens it without a close box: its own button closes it.
+                        f.BeginInvoke(new Action(((Button)Campo(f, "btnOk")).PerformClick));
+                        return true;
                     }
 
                     return false;
@@ -371,6 +378,66 @@ namespace Facilito.Tests
             }
             finally
             {
+                Borrar(nit);
+            }
+        }
+
+        [Fact]
+        public void FormularioInstalado_SeAbreDesdeSuMosaicoSeGuardaYVuelveConEditar_ElDesinstaladorLoVeAbierto()
+        {
+            const string nit = "7100009";
+            ComoProgramaIniciado();
+            string menus = VariablesGlobales.XpathMenus.Replace('\\', '/'), modulo = (VariablesGlobales.XpathPlantillas + "Form_RCIVA110_" + VariablesGlobales.VersionInterna).Replace('\\', '/');
+            Dictionary<string, byte[]> menusOriginales = Directory.GetFiles(menus, "*.xml").ToDictionary(m => m, File.ReadAllBytes);
+            bool habia = Directory.Exists(modulo);
+            Borrar(nit);
+            new OperacionesUsuario().PersistirContribuyente(new Dependiente { DescripcionContribuyente = "DEPENDIENTE", DocumentoIdentidad = nit, ClaveFacilito = "clave79", Nombres = "PRUEBA" });
+            try
+            {
+                // The offline install: the package is copied into Plantillas and installed, which adds its tile.
+                string paquete, mensaje;
+                UtilitariosCP.CopiarArchivo(VariablesGlobales.XpathRootApp + "/servidor/Formularios/" + Path.GetFileName(modulo) + ".zip", VariablesGlobales.XpathPlantillas, out paquete);
+                Assert.True(new GestorFormulariosCP().InstalarFormulario(paquete, out mensaje), mensaje);
+                using (Principal principal = new Principal(nit))
+                {
+                    XtraTabControl pestanas = (XtraTabControl)Campo(principal, "xtraTabControl");
+                    principal.Show();
+                    PulsarMosaico(principal, "Formulario 110");
+                    Assert.Equal("Formulario 110", pestanas.SelectedTabPage.Text);
+                    IFormularios formulario = (IFormularios)pestanas.SelectedTabPage.Controls[0];
+                    Assert.True(((Form)formulario).Visible);
+                    ManejadorTests.Llenar(formulario, 758722, 1001, 150.5m);
+                    // A form tab shows the forms' own ribbon page; its Guardar saves the form in the tab.
+                    Assert.Equal("Declaración", ((RibbonControl)Campo(principal, "ribbonControl")).SelectedPage.Text);
+                    Pulsar(principal, "OPF-1-1-2");
+
+                    List<int> abiertos = null;
+                    using (new VigiaVentanas(f => { abiertos = f is WizardDesinstalacionFormularios ? (List<int>)Campo(f, "modulosAbiertos") : abiertos; return f is Principal; }))
+                    {
+                        Pulsar(principal, "OP-1-2-2");
+                    }
+
+                    // 110 is the package's Plantilla.Identificador (stubs/FormularioMuestra/Empaquetador).
+                    Assert.Equal(new[] { 110 }, abiertos);
+
+                    CabeceraFormulario cabecera = new GestorFormulariosCP().ObtenerFormulariosUsuario(EstadoFormulario.Todos).Single();
+                    ((IPrincipal)principal).MostrarFormulario(cabecera, "Editar");
+                    Assert.Equal(new[] { "", "Formulario 110", "RCIVA-110-" + cabecera.Periodo }, pestanas.TabPages.Select(p => p.Text));
+                    Assert.Equal(150.5m, ManejadorTests.Tabla((IFormularios)pestanas.SelectedTabPage.Controls[0], "gridDetalle").Rows[0]["IMPORTE"]);
+                }
+            }
+            finally
+            {
+                foreach (KeyValuePair<string, byte[]> menu in menusOriginales)
+                {
+                    File.WriteAllBytes(menu.Key, menu.Value);
+                }
+
+                if (!habia && Directory.Exists(modulo))
+                {
+                    Directory.Delete(modulo, true);
+                }
+
                 Borrar(nit);
             }
         }

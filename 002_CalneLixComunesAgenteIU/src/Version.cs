@@ -13,6 +13,7 @@ namespace EVRITEC.Elsavan.ComunesFacilito.IU
     public class Version : XtraForm, IAplicativos
     {
         private PanelVersion panelVersion1;
+        private Button btnOk;
         public System.Version Pversion = new System.Version();
         private System.ComponentModel.IContainer components = null;
 
@@ -73,7 +74,16 @@ namespace EVRITEC.Elsavan.ComunesFacilito.IU
         private void InitializeComponent()
         {
             panelVersion1 = new PanelVersion();
+            btnOk = new Button();
             SuspendLayout();
+            // 
+            // btnOk
+            // 
+            btnOk.Location = new Point(706, 490);
+            btnOk.Name = "btnOk";
+            btnOk.Size = new Size(80, 24);
+            btnOk.Text = "Aceptar";
+            btnOk.Click += BtnOkClick;
             // 
             // panelVersion1
             // 
@@ -88,6 +98,8 @@ namespace EVRITEC.Elsavan.ComunesFacilito.IU
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(798, 520);
+            AcceptButton = btnOk;
+            Controls.Add(btnOk);
             Controls.Add(panelVersion1);
             MaximizeBox = false;
             MinimizeBox = false;

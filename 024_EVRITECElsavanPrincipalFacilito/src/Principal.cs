@@ -139,6 +139,13 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 					}
 				}
 
+				// The uninstall wizard is told which installed forms are open in a tab.
+				if (aplicativo is WizardDesinstalacionFormularios)
+				{
+					((WizardDesinstalacionFormularios)aplicativo).CargarModulosAbiertos(VariablesGlobales.FormulariosInstalados
+						.Where(p => this.xtraTabControl.TabPages.Any(t => t.Text == p.OpcionMenu.Nombre)).Select(p => p.Identificador).ToList());
+				}
+
 				if (opcionMenu.Modal)
 				{
 					interfaz.MostrarDialogo();
@@ -257,7 +264,8 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 				// A Form must have TopLevel false before it can be added to another control's
 				// Controls collection. A top-level form there makes WinForms throw.
 				aplicativo.TopLevel = false;
-				aplicativo.MdiParent = this;
+				// The tab page holds the form, not an MDI parent: Mono refuses to add a form that has one.
+				aplicativo.Visible = true;
 				aplicativo.Dock = DockStyle.Fill;
 				// FormularioLocationChanged puts the embedded form back at 0,0 whenever it moves,
 				// so it stays pinned to the tab page's top-left corner.
@@ -320,7 +328,7 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 					aplicativo.FormBorderStyle = FormBorderStyle.FixedToolWindow;
 					aplicativo.ControlBox = false;
 					aplicativo.TopLevel = false;
-					aplicativo.MdiParent = this;
+					aplicativo.Visible = true;
 					aplicativo.Dock = DockStyle.Fill;
 					aplicativo.LocationChanged += this.FormularioLocationChanged;
 
@@ -470,6 +478,18 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
         /// <param name="visualizar">if set to <c>true</c> [visualizar].</param>
         private void VisualizarMenuPersonalizadoFormularios(Boolean visualizar)
         {
+			if (this.ribbonControl.PageCategories.Count == 0)
+			{
+				return;
+			}
+
+			RibbonPageCategory categoria = this.ribbonControl.PageCategories[0];
+			categoria.Visible = visualizar;
+			if (visualizar && this.xtraTabControl.SelectedTabPage.AccessibleName == "TabFORM")
+			{
+				this.ribbonControl.SelectedPage = categoria.Pages[0];
+				this.HabilitaOpcionesMenuPersonalizado();
+			}
         }
 
 		/// <summary>
@@ -905,6 +925,7 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 			// Existing pages are cleared so a reload after a menu file change does not duplicate
 			// them.
 			this.ribbonControl.Pages.Clear();
+			this.ribbonControl.PageCategories.Clear();
 
 			if (this.facilitoCp.RecuperarMenuGrafico())
 			{
@@ -914,6 +935,12 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 			if (this.facilitoCp.RecuperarMenuSuperior())
 			{
 				this.MostrarMenuDefaultSuperior(this.facilitoCp.MenuSuperior);
+			}
+
+			// The forms' own commands (Guardar, Validar, ...) act on the form in the selected tab.
+			if (this.facilitoCp.RecuperarMenuSuperiorPersonalizado())
+			{
+				this.MostrarMenuPersonalizadoSuperior(this.facilitoCp.MenuSuperiorPersonalizado);
 			}
 		}
 
@@ -1399,7 +1426,7 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 					aplicativo.FormBorderStyle = FormBorderStyle.FixedToolWindow;
 					aplicativo.ControlBox = false;
 					aplicativo.TopLevel = false;
-					aplicativo.MdiParent = this;
+					aplicativo.Visible = true;
 					aplicativo.Dock = DockStyle.Fill;
 
 					aplicativo.MaximizeBox = true;

@@ -8,6 +8,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -384,8 +385,11 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
+    /// <summary>A contextual set of pages: its pages join the ribbon's headers while it is visible.</summary>
     public class RibbonPageCategory : Component
     {
+        private bool visible;
+
         public RibbonPageCategory()
         {
             this.Pages = new RibbonPageCollection();
@@ -393,12 +397,29 @@ namespace DevExpress.XtraBars.Ribbon
 
         public string Name { get; set; }
         public string Text { get; set; }
-        public bool Visible { get; set; }
         public RibbonPageCollection Pages { get; private set; }
+        internal RibbonControl Ribbon { get; set; }
+
+        public bool Visible
+        {
+            get { return this.visible; }
+            set
+            {
+                this.visible = value;
+                if (this.Ribbon == null) return;
+                if (!value && this.Pages.IndexOf(this.Ribbon.SelectedPage) >= 0)
+                {
+                    this.Ribbon.SelectedPage = this.Ribbon.Pages.Count > 0 ? this.Ribbon.Pages[0] : null;
+                }
+                this.Ribbon.Construir();
+            }
+        }
     }
 
     public class RibbonPageCategoryCollection : CollectionBase
     {
+        internal RibbonControl Ribbon;
+
         public RibbonPageCategory this[int index]
         {
             get { return (RibbonPageCategory)this.List[index]; }
@@ -406,7 +427,9 @@ namespace DevExpress.XtraBars.Ribbon
 
         public void Add(RibbonPageCategory category)
         {
+            category.Ribbon = this.Ribbon;
             this.List.Add(category);
+            this.Ribbon.Construir();
         }
     }
 
@@ -432,7 +455,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             this.Pages = new RibbonPageCollection();
             this.Pages.AlCambiar = this.PaginaCambiada;
-            this.PageCategories = new RibbonPageCategoryCollection();
+            this.PageCategories = new RibbonPageCategoryCollection { Ribbon = this };
             this.Items = new BarItems();
             this.Toolbar = new RibbonQuickAccessToolbar();
             this.Toolbar.ItemLinks.AlCambiar = this.Construir;
@@ -504,7 +527,12 @@ namespace DevExpress.XtraBars.Ribbon
                         this.cabecera.Controls.Add(Enlaces.CrearBoton(link, 16, false));
                     }
                 }
-                foreach (RibbonPage pagina in this.Pages)
+                List<RibbonPage> paginas = this.Pages.Cast<RibbonPage>().ToList();
+                foreach (RibbonPageCategory categoria in this.PageCategories)
+                {
+                    if (categoria.Visible) paginas.AddRange(categoria.Pages.Cast<RibbonPage>());
+                }
+                foreach (RibbonPage pagina in paginas)
                 {
                     RibbonPage p = pagina;
                     Button titulo = new Button
