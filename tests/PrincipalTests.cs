@@ -34,6 +34,8 @@ namespace Facilito.Tests
         /// <summary>The login and version windows read the entry assembly, which a started program has.</summary>
         private static void ComoProgramaIniciado()
         {
+            // As at the start of the program, whose Main names ActualizacionFormulario: the menus enable only loaded libraries.
+            Assembly.Load("EVRITEC.Elsavan.Facilito.GestorFormularios.IU");
             if (Assembly.GetEntryAssembly() == null)
             {
                 using (new VigiaVentanas())

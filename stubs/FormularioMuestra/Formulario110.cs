@@ -88,6 +88,9 @@ namespace FormularioMuestra
             OperacionesGenerador generador = new OperacionesGenerador();
             datos = generador.InicializarDatos(Grilla, ref reglasEspecificas, ref reglasGenerales, ref columnasLlaves, GetType().Assembly.Location);
             tablaErrores = generador.IniciarTablaErrores("Errores");
+            // Mono's grid commits a new row as soon as it is entered: required cells start from their type's default.
+            foreach (DataColumn columna in datos.Columns.Cast<DataColumn>().Where(c => !c.AllowDBNull && c.DefaultValue == DBNull.Value))
+                columna.DefaultValue = columna.DataType == typeof(string) ? string.Empty : columna.DataType == typeof(DateTime) ? DateTime.Today : Activator.CreateInstance(columna.DataType);
             string libreriaReglas = Path.Combine(Path.GetDirectoryName(typeof(CompiladorReglas).Assembly.Location), "ReglaEspecifica" + Grilla + ".dll");
             if (!File.Exists(libreriaReglas))
                 generador.ConstrutirLibreriaReglaEspecifica(Grilla, reglasEspecificas);
