@@ -11,6 +11,7 @@ mono bin/servidor/Servidor.exe > "$HOME/servidor.log" 2>&1 &
 SERVIDOR=$!
 trap 'kill $SERVIDOR 2>/dev/null || true' EXIT
 for i in $(seq 1 60); do (exec 3<>/dev/tcp/127.0.0.1/8085) 2>/dev/null && break; sleep 0.5; done
+kill -0 $SERVIDOR 2>/dev/null || { cat "$HOME/servidor.log"; echo "The server stand-in did not start (ports 8085/8086 taken?)"; exit 1; }
 set +e
 xvfb-run -a mono "$RUNNER" bin/Tests.dll -noshadow -parallel none ${XUNIT_ARGS:-} | tee "$HOME/xunit.txt"
 STATUS=${PIPESTATUS[0]}
