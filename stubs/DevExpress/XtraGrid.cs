@@ -802,12 +802,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>Stand-in only: focuses the cell and raises RowCellClick, as a click on it does.</summary>
-        public void PulsarCelda(int rowHandle, GridColumn column)
-        {
-            this.PulsarCelda(rowHandle, column, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-        }
-
         private void PulsarCelda(int rowHandle, GridColumn column, MouseEventArgs raton)
         {
             this.filaFoco = rowHandle;
