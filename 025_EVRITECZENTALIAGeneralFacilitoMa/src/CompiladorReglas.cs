@@ -572,7 +572,7 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
         /// <summary>
         /// This variant calls each criterion directly and checks respuestaLocal between steps. It
         /// adds "MaximaLongitud" to dictionaryParametro itself, so the dictionary must not already
-        /// hold that key for String, Entero or Numerico columns.
+        /// hold that key for String, Int16, Int32 or Int64 columns.
         /// </summary>
         private DataTable ValidacionesGenerales(Columna columnaTabla,Dictionary<string, string> dictionaryParametro, ref bool respuestaLocal, DataTable dataTableErrores)
         {

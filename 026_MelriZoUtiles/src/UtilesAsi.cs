@@ -54,7 +54,7 @@ namespace MelriZo.Utiles {
 			// Initialize the service provider.
 			this.TDES = new TripleDESCryptoServiceProvider();
 			TDES.GenerateKey();
-			// Set Encryptor and decriptor
+			// Set decriptor (the encryptor is made for each stream)
 
 			Key = TDES.Key;
 			IV = new byte[] { 30, 110, 49, 11, 165, 105, 149, 144 };
