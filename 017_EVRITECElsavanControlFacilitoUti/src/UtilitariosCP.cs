@@ -255,7 +255,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.Utilitarios
         /// <summary>Elimina el archivo de datos de los formularios</summary>
         public void EliminarArchivoFormulario(string archivo)
         {
-            File.Delete(Ruta(archivo));
+            EliminarArchivo(archivo);
         }
         /// <summary>Borra una carpeta con su contenido o un archivo</summary>
         public void BorrarArchivo(string ruta)
