@@ -295,24 +295,13 @@ namespace Facilito.Tests
         {
             const string nit = "7100006";
             Crear(nit, "clave76");
-            // Mono hands a URL it cannot run to the system by looking it up on PATH; a script named
-            // like the address stands for the mail program and the browser, and leaves a mark.
+            // An xdg-open first on PATH notes each argument it is given on a line of its own; the three
+            // run at once, so their lines are compared sorted.
             string sistema = Path.Combine(Path.GetTempPath(), "sistema71-" + Guid.NewGuid().ToString("N"));
-            string marca = Path.Combine(sistema, "entregadas.txt");
-            string[] direcciones =
-            {
-                "mailto:soporte.facilito@tributos.example?Subject=Solicitud Informacion FACILITO&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO",
-                "mailto:informaciontributaria@tributos.example?Subject=Solicitud Informacion&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO",
-                "http:/127.0.0.1:8085/Enlaces?opcion=Consultas&nit=" + nit,
-            };
-            foreach (string direccion in direcciones)
-            {
-                string archivo = Path.Combine(sistema, direccion);
-                Directory.CreateDirectory(Path.GetDirectoryName(archivo));
-                File.WriteAllText(archivo, "#!/bin/sh\necho x >> '" + marca + "'\n");
-                Process.Start("chmod", "+x '" + archivo + "'").WaitForExit();
-            }
-
+            string marca = Path.Combine(sistema, "entregadas.txt"), xdgOpen = Path.Combine(sistema, "xdg-open");
+            Directory.CreateDirectory(sistema);
+            File.WriteAllText(xdgOpen, "#!/bin/sh\nprintf '%s\\n' \"$@\" >> '" + marca + "'\n");
+            Process.Start("chmod", "+x '" + xdgOpen + "'").WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", sistema + ":" + path);
             try
@@ -329,7 +318,12 @@ namespace Facilito.Tests
                     Thread.Sleep(100);
                 }
 
-                Assert.Equal(3, File.ReadAllLines(marca).Length);
+                Assert.Equal(new[]
+                {
+                    "http://127.0.0.1:8085/Enlaces?opcion=Consultas&nit=" + nit,
+                    "mailto:informaciontributaria@tributos.example?Subject=Solicitud Informacion&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO",
+                    "mailto:soporte.facilito@tributos.example?Subject=Solicitud Informacion FACILITO&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO",
+                }, File.ReadAllLines(marca).OrderBy(l => l, StringComparer.Ordinal));
             }
             finally
             {

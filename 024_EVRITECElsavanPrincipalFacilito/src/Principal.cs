@@ -379,8 +379,25 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
             // Both values are escaped so spaces or '&' in the option or NIT cannot split the query
             // string. With no logged user, nit is sent empty.
             String sApp = sAppPath + "?opcion=" + Uri.EscapeDataString(opcionMenu.Intancia.ToString()) + "&nit=" + Uri.EscapeDataString(VariablesGlobales.UsuarioLogueado ?? string.Empty);
-            System.Diagnostics.Process.Start(sApp);
+            this.EntregarDireccion(sApp);
         }
+
+		/// <summary>
+		/// Hands an address (http: or mailto:) to the desktop. Under Mono on Unix Process.Start cannot
+		/// hand it over, so it goes to xdg-open as one argument.
+		/// </summary>
+		/// <param name="direccion">The address.</param>
+		private void EntregarDireccion(string direccion)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				Process.Start("xdg-open", "\"" + direccion + "\"");
+			}
+			else
+			{
+				Process.Start(direccion);
+			}
+		}
 
 		/// <summary>
 		/// Enviars the mail.
@@ -392,11 +409,11 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 			// and every other name gets the other.
 			if (opcionMenu.Nombre == "Facilito")
 			{
-				Process.Start("mailto:soporte.facilito@tributos.example?Subject=Solicitud Informacion FACILITO&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO");
+				this.EntregarDireccion("mailto:soporte.facilito@tributos.example?Subject=Solicitud Informacion FACILITO&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO");
 			}
 			else
 			{
-				Process.Start("mailto:informaciontributaria@tributos.example?Subject=Solicitud Informacion&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO");
+				this.EntregarDireccion("mailto:informaciontributaria@tributos.example?Subject=Solicitud Informacion&Body=Señores.- OFICINA TRIBUTARIA EJEMPLO");
 			}
 		}
 		
