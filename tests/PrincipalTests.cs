@@ -62,6 +62,21 @@ namespace Facilito.Tests
             Llamar(mosaico, "BtnMenuGraficoClick", mosaico, EventArgs.Empty);
         }
 
+        /// <summary>The shown button with that text on the window, as a user finds it.</summary>
+        private static Button Boton(Control control, string texto)
+        {
+            foreach (Control hijo in control.Controls.Cast<Control>().Where(c => c.Visible))
+            {
+                Button boton = hijo.Text == texto ? hijo as Button : Boton(hijo, texto);
+                if (boton != null)
+                {
+                    return boton;
+                }
+            }
+
+            return null;
+        }
+
         [Fact]
         public void Inicio_SinContribuyente_AsistenteIngresoYVentanaPrincipal_LuegoSoloIngreso()
         {
@@ -342,10 +357,11 @@ namespace Facilito.Tests
             {
                 using (Principal principal = new Principal(nit))
                 {
-                    RibbonControl ribbon = (RibbonControl)Campo(principal, "ribbonControl");
-                    BackstageViewTabItem apariencia = ((BackstageViewControl)ribbon.ApplicationButtonDropDownControl).Items.OfType<BackstageViewTabItem>().Single();
-                    SimpleButton boton = apariencia.ContentControl.Controls.OfType<SimpleButton>().Single(b => b.Text == "Metropolis");
-                    Llamar(boton, "OnClick", EventArgs.Empty);
+                    // The ribbon's application button opens its view; its Apariencia tab shows the style buttons.
+                    principal.Show();
+                    Boton(principal, "Archivo").PerformClick();
+                    Boton(principal, "Apariencia").PerformClick();
+                    Boton(principal, "Metropolis").PerformClick();
                     Assert.Equal("Metropolis", ((BarAndDockingController)Campo(principal, "barAndDockingController")).LookAndFeel.SkinName);
                     Assert.Equal("Metropolis", ((PictureEdit)Campo(principal, "dxPeCallCenter")).LookAndFeel.SkinName);
                 }

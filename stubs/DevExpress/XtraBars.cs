@@ -1,8 +1,9 @@
 // Stand-in for DevExpress (commercial WinForms suite, not served by any registry), written for this
 // project: DevExpress.XtraBars and DevExpress.XtraBars.Ribbon, built on plain System.Windows.Forms
-// controls. The ribbon shows the quick-access toolbar and page headers on top and the selected
-// page's groups of buttons below; the status bar shows its items left and right. A button raises
-// its item's ItemClick only while the item is Enabled.
+// controls. The ribbon shows the quick-access toolbar, the application button and page headers on
+// top and the selected page's groups of buttons below; the status bar shows its items left and
+// right. A button raises its item's ItemClick only while the item is Enabled. The application
+// button shows its BackstageViewControl over the form below the ribbon, and hides it again.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -449,6 +450,7 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly FlowLayoutPanel cabecera = new FlowLayoutPanel();
         private readonly FlowLayoutPanel grupos = new FlowLayoutPanel();
         private RibbonPage selectedPage;
+        private object applicationButtonDropDownControl;
         private bool construyendo;
 
         public RibbonControl()
@@ -480,7 +482,12 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControlStyle RibbonStyle { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public DefaultBoolean ShowExpandCollapseButton { get; set; }
-        public object ApplicationButtonDropDownControl { get; set; }
+        public object ApplicationButtonDropDownControl
+        {
+            get { return this.applicationButtonDropDownControl; }
+            set { this.applicationButtonDropDownControl = value; this.Construir(); }
+        }
+
         public int MaxItemId { get; set; }
 
         public RibbonPage SelectedPage
@@ -526,6 +533,13 @@ namespace DevExpress.XtraBars.Ribbon
                     {
                         this.cabecera.Controls.Add(Enlaces.CrearBoton(link, 16, false));
                     }
+                }
+                BackstageViewControl vista = this.applicationButtonDropDownControl as BackstageViewControl;
+                if (vista != null)
+                {
+                    Button aplicacion = new Button { Text = "Archivo", AutoSize = true, FlatStyle = FlatStyle.Flat, BackColor = SystemColors.Highlight, ForeColor = SystemColors.HighlightText, Margin = new Padding(2, 2, 0, 0) };
+                    aplicacion.Click += delegate { vista.Alternar(this.Parent); };
+                    this.cabecera.Controls.Add(aplicacion);
                 }
                 List<RibbonPage> paginas = this.Pages.Cast<RibbonPage>().ToList();
                 foreach (RibbonPageCategory categoria in this.PageCategories)
@@ -651,13 +665,51 @@ namespace DevExpress.XtraBars.Ribbon
         public Control ContentControl { get; private set; }
     }
 
+    /// <summary>The application button's view: its tab items on the left, the chosen one's content beside them.</summary>
     public class BackstageViewControl : Control
     {
+        private readonly FlowLayoutPanel pestanas = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 160, FlowDirection = FlowDirection.TopDown, BackColor = SystemColors.ControlLight };
+        private readonly Panel contenido = new Panel { Dock = DockStyle.Fill, BackColor = SystemColors.Window };
+
         public BackstageViewControl()
         {
             this.Items = new List<BackstageViewItem>();
+            this.Dock = DockStyle.Fill;
+            this.Controls.Add(this.contenido);
+            this.Controls.Add(this.pestanas);
         }
 
         public List<BackstageViewItem> Items { get; private set; }
+
+        /// <summary>Shows the view over the form, the first tab chosen, or hides it when it is shown.</summary>
+        internal void Alternar(Control formulario)
+        {
+            if (this.Parent != null)
+            {
+                this.Parent.Controls.Remove(this);
+                return;
+            }
+            Enlaces.Vaciar(this.pestanas);
+            foreach (BackstageViewTabItem item in this.Items.OfType<BackstageViewTabItem>())
+            {
+                BackstageViewTabItem pestana = item;
+                Button titulo = new Button { Text = item.Caption, Width = 150, FlatStyle = FlatStyle.Flat };
+                titulo.Click += delegate { this.Mostrar(pestana); };
+                this.pestanas.Controls.Add(titulo);
+            }
+            formulario.Controls.Add(this);
+            this.BringToFront();
+            this.Mostrar(this.Items.OfType<BackstageViewTabItem>().FirstOrDefault());
+        }
+
+        private void Mostrar(BackstageViewTabItem pestana)
+        {
+            this.contenido.Controls.Clear();
+            if (pestana != null)
+            {
+                pestana.ContentControl.Dock = DockStyle.Fill;
+                this.contenido.Controls.Add(pestana.ContentControl);
+            }
+        }
     }
 }
