@@ -109,6 +109,7 @@ namespace DevExpress.XtraEditors
             this.Appearance.Vincular(this);
             this.LookAndFeel = new UserLookAndFeel();
             this.AutoSize = true;
+            this.BackColor = Color.Transparent;
         }
 
         public AppearanceObject Appearance { get; private set; }
