@@ -141,6 +141,8 @@ namespace Facilito.Tests
                 Campo<DevExpress.XtraWizard.WizardControl>(pizarra, "wizardControlPizarra").SiguienteOFinalizar();
                 Assert.Empty(apoyo.Mensajes);
                 Assert.NotEmpty((System.Collections.IList)Campo<DevExpress.XtraGrid.GridControl>(pizarra, "gridControlComunicados").DataSource);
+                Assert.Equal("1", Campo<DevExpress.XtraGrid.Views.Grid.GridView>(pizarra, "gridViewComunicados")
+                    .GetRowCellDisplayText(0, Campo<DevExpress.XtraGrid.Columns.GridColumn>(pizarra, "gridColumnTramite")));
             }
             Eliminar(Nit);
         }

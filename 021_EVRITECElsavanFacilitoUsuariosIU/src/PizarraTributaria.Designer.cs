@@ -188,7 +188,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
             // gridColumnTramite
             // 
             this.gridColumnTramite.Caption = "TRAMITE";
-            this.gridColumnTramite.FieldName = "Tramite";
+            this.gridColumnTramite.FieldName = "IdCaso";
             this.gridColumnTramite.Name = "gridColumnTramite";
             this.gridColumnTramite.OptionsColumn.AllowEdit = false;
             this.gridColumnTramite.Visible = true;

@@ -99,7 +99,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
                 if (pizarra != null)
                 {
                     // The grid columns' FieldName values (Llave, Valor, Formulario, Periodo,
-                    // Fecha, Tramite, FechaFin, Mensaje) must match the property names of these
+                    // Fecha, IdCaso, FechaFin, Mensaje) must match the property names of these
                     // items.
                     gridControlIndicadores.DataSource = pizarra.Indicadores;
                     gridControlIndicadores.Refresh();
