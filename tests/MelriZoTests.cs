@@ -121,6 +121,11 @@ namespace Facilito.Tests
 			e.EmpaquetarObjetos(objs, typeof(CasillaDato), ds, enc);
 			Assert.Equal("uno", e.DesEmpaquetarPlanilla(enc).Tables["T"].Rows[0]["A"]);
 			Assert.Equal("tres", ((CasillaDato)e.DesEmpaquetarObjetos(enc, typeof(CasillaDato))[1]).Dato);
+			string salida = Directory.CreateDirectory(Path.Combine(dir, "salida")).FullName;
+			File.WriteAllText(Path.Combine(dir, "uno.txt"), "uno");
+			e.EmpaquetarArchivos(new[] { Path.Combine(dir, "uno.txt") }, Path.Combine(dir, "f.bin"));
+			e.DesEmpaquetarArchivos(Path.Combine(dir, "f.bin"), salida);
+			Assert.Equal("uno", File.ReadAllText(Path.Combine(salida, "entryOutx0.txt")));
 
 			string asi = Path.Combine(dir, "a.bin");
 			File.WriteAllText(Path.Combine(dir, "llave.xml"), LlavePrivada);

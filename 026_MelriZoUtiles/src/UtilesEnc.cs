@@ -599,7 +599,7 @@ namespace MelriZo.Utiles
 			MemoryStream mst;
 			for(int i = 0; i < streams.Length; ++i)
 			{
-				fout = new FileStream("entryOutx"+i+".txt", FileMode.Create);
+				fout = new FileStream(Path.Combine(directorio, "entryOutx"+i+".txt"), FileMode.Create);
 				mst = (MemoryStream)streams[i];
 				byte[] buf =  mst.ToArray();
 				fout.Write(buf, 0, buf.Length);
