@@ -581,6 +581,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(0, 0, 64);
+            this.Text = "Datos Usuario";
             this.ClientSize = new System.Drawing.Size(794, 462);
             this.ControlBox = false;
             this.Controls.Add(this.btnGuardar);
@@ -589,7 +590,6 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "DatosUsuario";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Datos Usuario";
             this.tabControlDatosGenerales.ResumeLayout(false);
             this.tabPageDependiente.ResumeLayout(false);
             this.tabPageDependiente.PerformLayout();

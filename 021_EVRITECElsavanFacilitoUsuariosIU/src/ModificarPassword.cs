@@ -528,6 +528,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
+            this.Text = "Modificar Contraseña";
             this.ClientSize = new Size(479, 284);
             this.ControlBox = false;
             this.Controls.Add(this.label12);
@@ -546,7 +547,6 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
             this.Controls.Add(this.lblAnterior);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.Name = "ModificarPassword";
-            this.Text = "Modificar Contraseña";
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.panelMensaje.ResumeLayout(false);
             this.panelMensaje.PerformLayout();
