@@ -65,18 +65,33 @@ namespace Facilito.Tests
         }
 
         [Fact]
-        public void Programa_NuevoUsuarioRegistraUnaPersonaConSuDocumento()
+        public void Programa_NuevoUsuarioRegistraUnaPersonaYEliminarUsuarioLaBorra_LaListaLosSigue()
         {
             Registrar("Clave2024*");
             Eliminar(Documento);
+            var listados = new System.Collections.Generic.List<bool>();
+            Form eliminar = null;
             using (var apoyo = new UsuariosApoyo())
             {
                 apoyo.AlAbrir = f =>
                 {
+                    if (f is EliminarUsuario)
+                    {
+                        eliminar = f;
+                        Campo<ComboBox>(f, "cmbNit").SelectedItem = Nit;
+                        Campo<TextBox>(f, "txtPassword").Text = "Clave2024*";
+                        Clic(Campo<Control>(f, "btnEliminar"));
+                        return;
+                    }
                     var wizard = f as Wizard;
                     if (wizard == null)
                     {
+                        // The login list follows the user added with NUEVO USUARIO and the one deleted with ELIMINAR USUARIO.
+                        var lista = Campo<ComboBox>(f, "cmbNit").Items;
                         Clic(Campo<Control>(f, "btnNuevoUsuario"));
+                        listados.Add(lista.Contains(Documento));
+                        Clic(Campo<Control>(f, "btnSalir"));
+                        listados.Add(lista.Contains(Nit));
                         Clic(Campo<Control>(f, "btnCancelar"));
                         return;
                     }
@@ -96,8 +111,11 @@ namespace Facilito.Tests
                     pasos.SiguienteOFinalizar();
                 };
                 Iniciar();
-                Assert.Empty(apoyo.Mensajes);
+                // The program does not dispose the dialog; left to the finalizer, Mono's Form.Dispose fails there.
+                eliminar.Dispose();
+                Assert.Equal("El usuario fue eliminado correctamente.", apoyo.Mensajes.Last());
             }
+            Assert.Equal(new[] { true, false }, listados);
             var persona = (Dependiente)new UsuariosCp().ObtenerUsuario(Documento);
             Assert.Equal("DEPENDIENTE", persona.DescripcionContribuyente);
             Assert.Equal("LA PAZ", persona.LugarExpedicion);

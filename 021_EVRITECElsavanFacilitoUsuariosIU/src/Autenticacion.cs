@@ -80,6 +80,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
             // Opens the user-deletion dialog.
             var eliminarUsuario = new EliminarUsuario();
             eliminarUsuario.ShowDialog();
+            ObtenerContribuyentes();
         }
 
         private void BtnNuevoUsuarioClick(object sender, EventArgs e)
@@ -87,6 +88,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
             var wiadmin = new Wizard();
             wiadmin.Inicializar();
             wiadmin.MostrarDialogo();
+            ObtenerContribuyentes();
         }
 
         private void BtnIngresarClick(object sender, EventArgs e)
@@ -127,8 +129,8 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
 
         private void AutenticacionActivated(object sender, EventArgs e)
         {
-            // The list is reloaded on every activation, so users added or removed in the child
-            // dialogs show up on return.
+            // The list is reloaded on every activation; the child dialogs' buttons reload it on
+            // return too (under Mono without a window manager no activation comes then).
             ObtenerContribuyentes();
         }
 
