@@ -63,11 +63,6 @@ namespace Facilito.Tests
             throw new MissingFieldException(o.GetType().Name, nombre);
         }
 
-        public static void Asignar(object o, string nombre, object valor)
-        {
-            o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, valor);
-        }
-
         public static object Llamar(object o, string nombre, params object[] argumentos)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)

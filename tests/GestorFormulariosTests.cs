@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
+using EVRITEC.Elsavan.ControlFacilito.CP;
 using EVRITEC.Elsavan.ControlFacilito.EN;
 using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
 using EVRITEC.Elsavan.Facilito.GestorFormularios.CP;
@@ -29,33 +30,57 @@ namespace Facilito.Tests
         [Fact]
         public void InstalaEnLineaLosFormulariosQueOfreceElServidor()
         {
+            // Other tests install the same package: the server's list must offer it as not installed.
+            string modulo = Escenario.Ruta(VariablesGlobales.XpathPlantillas + "Form_RCIVA110_1");
+            if (Directory.Exists(modulo)) Directory.Delete(modulo, true);
             using (Escenario e = new Escenario("1020304042"))
             using (Dialogos d = new Dialogos())
             using (WizardInstalacionFormularios w = new WizardInstalacionFormularios())
             {
                 w.Inicializar();
-                GestorFormulariosCP g = (GestorFormulariosCP)Dialogos.Campo(w, "gestorFormularios");
-                Assert.True(g.VerificarConexion());
-                Dialogos.Llamar(w, "DesplegarFormulariosADescargar", "INDEPENDIENTE");
-                DataRow fila = g.dtPlantillas.Rows.Cast<DataRow>().Single(r => (string)r["SiglaImpuesto"] == "RCIVA");
+                w.Mostrar();
+                DevExpress.XtraWizard.WizardControl asistente = (DevExpress.XtraWizard.WizardControl)Dialogos.Campo(w, "wizardControlInstalacionFormularios");
+                // A taxpayer signs in with the server's credentials before the online page; a wrong password is refused.
+                asistente.SiguienteOFinalizar();
+                Assert.Same(Dialogos.Campo(w, "wizardPageAutenticacion"), asistente.SelectedPage);
+                ((Control)Dialogos.Campo(w, "txtUsuario")).Text = "agente4";
+                ((Control)Dialogos.Campo(w, "txtPassword")).Text = "Clave5";
+                asistente.SiguienteOFinalizar();
+                Assert.Contains("Verifique sus datos", d.Mensajes.Last());
+                Assert.Same(Dialogos.Campo(w, "wizardPageAutenticacion"), asistente.SelectedPage);
+                ((Control)Dialogos.Campo(w, "txtPassword")).Text = "Clave4";
+                asistente.SiguienteOFinalizar();
+                Assert.Same(Dialogos.Campo(w, "wizardPageInstalacionOnLine"), asistente.SelectedPage);
 
-                var r2 = g.InvocarServicioAutenticacion("agente4", "Clave4", e.Nit);
-                Dialogos.Asignar(w, "usuario", r2.Usuario);
-                Dialogos.Asignar(w, "clave", r2.Clave);
-                ((List<int>)Dialogos.Campo(w, "formulariosAInstalar")).Add((int)fila["Identificador"]);
-                bool antes = Instalado("Form_RCIVA110_1");
+                GridView vista = (GridView)Dialogos.Campo(w, "gridViewFormularios");
+                int fila = Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, vista.Columns["SiglaImpuesto"]) == "RCIVA");
+                Dialogos.Llamar(vista, "PulsarCelda", fila, vista.Columns["Instalar"], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 try
                 {
-                    Dialogos.Llamar(w, "BtnInstalarOnLineClick", null, EventArgs.Empty);
+                    UsuariosApoyo.Clic((Control)Dialogos.Campo(w, "btnInstalarOnLine"));
                     Assert.Contains("Los módulos fueron instalados correctamente.", d.Mensajes);
                     Assert.True(Instalado("Form_RCIVA110_1"));
                     Assert.True(EnMenu("Formulario 110"));
                 }
                 finally
                 {
-                    if (!antes) Directory.Delete(Escenario.Ruta(VariablesGlobales.XpathPlantillas + "Form_RCIVA110_1"), true);
+                    if (Directory.Exists(modulo)) Directory.Delete(modulo, true);
                 }
             }
+
+            // A dependent goes from welcome to the online page without credentials.
+            ApoyoPrincipal.Borrar("4204209");
+            new OperacionesUsuario().PersistirContribuyente(new Dependiente { DescripcionContribuyente = "DEPENDIENTE", DocumentoIdentidad = "4204209", ClaveFacilito = "clave42", Nombres = "PRUEBA" });
+            VariablesGlobales.UsuarioLogueado = "4204209";
+            using (WizardInstalacionFormularios w = new WizardInstalacionFormularios())
+            {
+                w.Inicializar();
+                w.Mostrar();
+                DevExpress.XtraWizard.WizardControl asistente = (DevExpress.XtraWizard.WizardControl)Dialogos.Campo(w, "wizardControlInstalacionFormularios");
+                asistente.SiguienteOFinalizar();
+                Assert.Same(Dialogos.Campo(w, "wizardPageInstalacionOnLine"), asistente.SelectedPage);
+            }
+            ApoyoPrincipal.Borrar("4204209");
         }
 
         [Fact]

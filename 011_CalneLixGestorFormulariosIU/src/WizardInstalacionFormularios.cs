@@ -184,9 +184,9 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
                 {
                     // Every page change resets the window to 800x520.
                     Size = new Size(800, 520);
-                    // Going forward from welcome jumps straight to the online page and passes over
-                    // the authentication page.
-                    e.Page = wizardPageInstalacionOnLine;
+                    // A taxpayer signs in on the authentication page first; a dependent goes
+                    // straight to the online page.
+                    e.Page = datosUsuario != null ? wizardPageAutenticacion : wizardPageInstalacionOnLine;
                     // Next stays disabled until BtnInstalarOnLineClick enables it.
                     wizardPageInstalacionOnLine.AllowNext = false;
                 }
@@ -277,9 +277,9 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
         {
             // Which list is loaded depends on whether the logged-in user was read as a
             // Contribuyente in Mostrar or MostrarDialogo. If it was not, the list for
-            // "DEPENDIENTE" is loaded. This happens only when arriving at the online page from
-            // welcome.
-            if (e.PrevPage == welcomeWizardPage && e.Direction == DevExpress.XtraWizard.Direction.Forward && e.Page == wizardPageInstalacionOnLine && datosUsuario != null)
+            // "DEPENDIENTE" is loaded. This happens when arriving at the online page from welcome
+            // or from authentication.
+            if ((e.PrevPage == welcomeWizardPage || e.PrevPage == wizardPageAutenticacion) && e.Direction == DevExpress.XtraWizard.Direction.Forward && e.Page == wizardPageInstalacionOnLine && datosUsuario != null)
             {
                 DesplegarFormulariosADescargar("INDEPENDIENTE");
             }
