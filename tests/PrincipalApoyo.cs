@@ -107,6 +107,18 @@ namespace Facilito.Tests
             new UsuariosCp().EliminarUsuarioAplicativo(nit);
         }
 
+        /// <summary>Lets the windows handle their events (a file watcher's too) until the condition holds, ten seconds at most.</summary>
+        public static bool Esperar(Func<bool> condicion)
+        {
+            for (int i = 0; i < 200 && !condicion(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+
+            return condicion();
+        }
+
         /// <summary>Logs in through the login window's own button, as a user would.</summary>
         public static void Ingresar(Form autenticacion, string nit, string clave)
         {

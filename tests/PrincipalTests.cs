@@ -53,7 +53,8 @@ namespace Facilito.Tests
         private static void Pulsar(Principal principal, string identificador)
         {
             RibbonControl ribbon = (RibbonControl)Campo(principal, "ribbonControl");
-            ribbon.Items.Cast<BarItem>().Single(i => i.AccessibleName == identificador).PerformClick();
+            // A reload of the menus (their file watcher) adds new items; the ribbon keeps the earlier ones.
+            ribbon.Items.Cast<BarItem>().Last(i => i.AccessibleName == identificador).PerformClick();
         }
 
         private static void PulsarMosaico(Principal principal, string nombre)
@@ -380,6 +381,62 @@ namespace Facilito.Tests
             }
             finally
             {
+                Borrar(nit);
+            }
+        }
+
+        [Fact]
+        public void MosaicosYMisDeclaraciones_SiguenALosArchivos_AlInstalarEliminarYDesinstalar()
+        {
+            const string nit = "7100010";
+            ComoProgramaIniciado();
+            string menus = VariablesGlobales.XpathMenus.Replace('\\', '/'), modulo = (VariablesGlobales.XpathPlantillas + "Form_RCIVA110_" + VariablesGlobales.VersionInterna).Replace('\\', '/');
+            Dictionary<string, byte[]> menusOriginales = Directory.GetFiles(menus, "*.xml").ToDictionary(m => m, File.ReadAllBytes);
+            bool habia = Directory.Exists(modulo);
+            Borrar(nit);
+            new OperacionesUsuario().PersistirContribuyente(new Dependiente { DescripcionContribuyente = "DEPENDIENTE", DocumentoIdentidad = nit, ClaveFacilito = "clave710", Nombres = "PRUEBA" });
+            try
+            {
+                using (Principal principal = new Principal(nit))
+                {
+                    principal.Show();
+                    string paquete, mensaje;
+                    UtilitariosCP.CopiarArchivo(VariablesGlobales.XpathRootApp + "/servidor/Formularios/" + Path.GetFileName(modulo) + ".zip", VariablesGlobales.XpathPlantillas, out paquete);
+                    Assert.True(new GestorFormulariosCP().InstalarFormulario(paquete, out mensaje), mensaje);
+                    Assert.True(Esperar(() => Mosaicos(principal).Contains("Formulario 110")));
+
+                    // A declaration saved from the new tile; Eliminar in Mis Declaraciones takes its row away.
+                    PulsarMosaico(principal, "Formulario 110");
+                    ManejadorTests.Llenar((IFormularios)((XtraTabControl)Campo(principal, "xtraTabControl")).SelectedTabPage.Controls[0], 758722, 1001, 150.5m);
+                    Pulsar(principal, "OPF-1-1-2");
+                    using (GestorFormularios gestor = new GestorFormularios())
+                    {
+                        gestor.Inicializar(new OpcionFinal { Descripcion = "Todos" });
+                        gestor.Owner = principal;
+                        gestor.Mostrar();
+                        DevExpress.XtraGrid.Views.Grid.GridView vista = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(gestor, "gridView");
+                        Assert.Equal(1, vista.RowCount);
+                        Llamar(vista, "PulsarCelda", 0, vista.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "gridColumnEliminar"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                        Assert.Empty(new GestorFormulariosCP().ObtenerFormulariosUsuario(EstadoFormulario.Todos));
+                        Assert.True(Esperar(() => vista.RowCount == 0));
+                    }
+
+                    Assert.True(new GestorFormulariosCP().DesinstalarFormularios(new List<int> { 110 }, out mensaje), mensaje);
+                    Assert.True(Esperar(() => !Mosaicos(principal).Contains("Formulario 110")));
+                }
+            }
+            finally
+            {
+                foreach (KeyValuePair<string, byte[]> menu in menusOriginales)
+                {
+                    File.WriteAllBytes(menu.Key, menu.Value);
+                }
+
+                if (!habia && Directory.Exists(modulo))
+                {
+                    Directory.Delete(modulo, true);
+                }
+
                 Borrar(nit);
             }
         }

@@ -75,7 +75,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.EN
         /// <summary>Ruta del menu en la aplicación</summary>
         public static string XpathMenus
         {
-            get { return Path.GetDirectoryName(Assembly.GetCallingAssembly().Location) + "\\Menus\\"; }
+            get { return Path.Combine(Path.GetDirectoryName(Assembly.GetCallingAssembly().Location), "Menus") + Path.DirectorySeparatorChar; }
         }
         /// <summary>Nombre del archivo del menu gráfico</summary>
         public static string NombeArchivoMenuGrafico

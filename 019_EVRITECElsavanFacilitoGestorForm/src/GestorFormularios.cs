@@ -65,8 +65,8 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
             if (formularioDir.Exists)
             {
                 //Inicializacion de Sistema de Archivo de Control - ControlFacilito
-                fileSystemWatcher.Path = VariablesGlobales.XpathUsuarioLogueado + formulariosCp.subXpath;
-                /* Watch for changes in LastAccess and LastWrite times, and
+                fileSystemWatcher.Path = (VariablesGlobales.XpathUsuarioLogueado + formulariosCp.subXpath).Replace('\\', Path.DirectorySeparatorChar);
+                /* Watch for changes in LastWrite times, and
                    the renaming of files or directories. */
                 fileSystemWatcher.Changed += OnFileSystemWatcherFormulariosChanged;
                 fileSystemWatcher.Created += OnFileSystemWatcherFormulariosChanged;
@@ -78,8 +78,9 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
                 fileSystemWatcher.Filter = "*.zip";
 
                 // With this many filters, one save can raise several events, and each one reloads
-                // the whole table.
-                fileSystemWatcher.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.LastAccess | NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.CreationTime | NotifyFilters.Security;
+                // the whole table. No LastAccess: Mono raises it for each read, and the reload reads
+                // the files again.
+                fileSystemWatcher.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.CreationTime | NotifyFilters.Security;
                 fileSystemWatcher.EnableRaisingEvents = true;
             }
             gridView.StartSorting += GridView_StartSorting;

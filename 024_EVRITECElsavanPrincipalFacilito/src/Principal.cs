@@ -891,7 +891,8 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 				this.fileSystemWatcherMenus.Renamed += this.OnFileSystemWatcherMenusChanged;
 				this.fileSystemWatcherMenus.IncludeSubdirectories = false;
 				this.fileSystemWatcherMenus.Filter = "*.xml";
-				this.fileSystemWatcherMenus.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.LastWrite | NotifyFilters.LastAccess | NotifyFilters.CreationTime | NotifyFilters.Security;
+				// No LastAccess: Mono raises it for each read, and the reload reads the menus again.
+				this.fileSystemWatcherMenus.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.LastWrite | NotifyFilters.CreationTime | NotifyFilters.Security;
 				this.fileSystemWatcherMenus.EnableRaisingEvents = true;
 			}
 
