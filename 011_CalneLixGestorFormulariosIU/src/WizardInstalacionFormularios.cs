@@ -443,7 +443,7 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
                     // ActualizarSoftware.exe and the loop keeps going for any further "Agente"
                     // folder.
                     Application.Exit();
-                    System.Diagnostics.Process.Start(Application.StartupPath + "\\ActualizarSoftware.exe");
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "ActualizarSoftware.exe"));
                 }
             }
         }
