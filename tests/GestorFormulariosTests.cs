@@ -189,6 +189,39 @@ namespace Facilito.Tests
         }
 
         [Fact]
+        public void IniciadoSoloPideElIngresoYListaTodasLasDeclaracionesDelUsuario()
+        {
+            using (Escenario e = new Escenario("4204206"))
+            {
+                EVRITEC.Elsavan.Facilito.Usuarios.CP.UsuariosCp cp = new EVRITEC.Elsavan.Facilito.Usuarios.CP.UsuariosCp();
+                cp.PersistirContribuyente(ApoyoPrincipal.Nuevo(cp, e.Nit, "clave42"));
+                e.Declaracion("01/2026", "IVA", 200, EstadoFormulario.Pendiente);
+                e.Declaracion("02/2026", "IVA", 200, EstadoFormulario.Generado);
+                VariablesGlobales.UsuarioLogueado = VariablesGlobales.XpathUsuarioLogueado = null;
+                int filas = 0;
+                // The manager's own start (019 Program.Main): the login, then the manager.
+                using (VigiaVentanas vigia = new VigiaVentanas(f =>
+                {
+                    if (f is EVRITEC.Elsavan.Facilito.Usuarios.IU.Autenticacion)
+                    {
+                        ApoyoPrincipal.Ingresar(f, e.Nit, "clave42");
+                        return true;
+                    }
+
+                    filas = f is GestorFormularios ? ((GridView)Dialogos.Campo(f, "gridView")).RowCount : filas;
+                    return false;
+                }))
+                {
+                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(GestorFormularios).Assembly.Location);
+                    Assert.Equal(new[] { "Autenticacion", "GestorFormularios" }, vigia.Vistas);
+                }
+
+                Assert.Equal(2, filas);
+                cp.EliminarUsuarioAplicativo(e.Nit);
+            }
+        }
+
+        [Fact]
         public void VectorDeObligacionesYVencimientosSalenDelArchivoDeActualizacion()
         {
             using (Escenario e = new Escenario("4204205"))
