@@ -21,10 +21,9 @@ namespace Empaquetador
             string fuentes = Path.Combine(args[0], "Plantillas");
             string raiz = Path.GetDirectoryName(typeof(Program).Assembly.Location);
             string nombre = "Form_RCIVA110_" + VariablesGlobales.VersionInterna;
-            string carpeta = Path.Combine(Path.Combine(Path.GetTempPath(), "Empaquetador"), nombre);
+            // A folder of its own for each run, so that two builds at once don't mix their packages.
+            string carpeta = Path.Combine(Path.Combine(Path.GetTempPath(), "Empaquetador-" + Path.GetRandomFileName()), nombre);
             string destino = Path.Combine(Path.Combine(raiz, "servidor"), "Formularios");
-            if (Directory.Exists(carpeta))
-                Directory.Delete(carpeta, true);
             Directory.CreateDirectory(Path.Combine(carpeta, "Plantillas"));
             Directory.CreateDirectory(destino);
 
@@ -51,7 +50,9 @@ namespace Empaquetador
             };
             new UtilitariosCP().PersistirObjetoToXml(formulario, carpeta, nombre + ".xml");
             File.Delete(Path.Combine(destino, nombre + ".zip"));
-            if (!UtilitariosCP.Comprimir(new[] { carpeta }, Path.Combine(destino, nombre), VariablesGlobales.CadenaMagica))
+            bool comprimido = UtilitariosCP.Comprimir(new[] { carpeta }, Path.Combine(destino, nombre), VariablesGlobales.CadenaMagica);
+            Directory.Delete(Path.GetDirectoryName(carpeta), true);
+            if (!comprimido)
                 return 1;
             Console.WriteLine(Path.Combine(destino, nombre + ".zip"));
             return 0;
