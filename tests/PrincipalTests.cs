@@ -384,10 +384,9 @@ namespace Facilito.Tests
             }
         }
 
-        [Fact]
-        public void FormularioInstalado_SeAbreDesdeSuMosaicoSeGuardaYVuelveConEditar_ElDesinstaladorLoVeAbierto()
+        /// <summary>Installs the sample form's package offline (which adds its tile) and opens "Formulario 110" from its tile in the main window.</summary>
+        private static void ConFormulario110(string nit, Action<Principal, IFormularios> prueba)
         {
-            const string nit = "7100009";
             ComoProgramaIniciado();
             string menus = VariablesGlobales.XpathMenus.Replace('\\', '/'), modulo = (VariablesGlobales.XpathPlantillas + "Form_RCIVA110_" + VariablesGlobales.VersionInterna).Replace('\\', '/');
             Dictionary<string, byte[]> menusOriginales = Directory.GetFiles(menus, "*.xml").ToDictionary(m => m, File.ReadAllBytes);
@@ -396,7 +395,6 @@ namespace Facilito.Tests
             new OperacionesUsuario().PersistirContribuyente(new Dependiente { DescripcionContribuyente = "DEPENDIENTE", DocumentoIdentidad = nit, ClaveFacilito = "clave79", Nombres = "PRUEBA" });
             try
             {
-                // The offline install: the package is copied into Plantillas and installed, which adds its tile.
                 string paquete, mensaje;
                 UtilitariosCP.CopiarArchivo(VariablesGlobales.XpathRootApp + "/servidor/Formularios/" + Path.GetFileName(modulo) + ".zip", VariablesGlobales.XpathPlantillas, out paquete);
                 Assert.True(new GestorFormulariosCP().InstalarFormulario(paquete, out mensaje), mensaje);
@@ -408,24 +406,7 @@ namespace Facilito.Tests
                     Assert.Equal("Formulario 110", pestanas.SelectedTabPage.Text);
                     IFormularios formulario = (IFormularios)pestanas.SelectedTabPage.Controls[0];
                     Assert.True(((Form)formulario).Visible);
-                    ManejadorTests.Llenar(formulario, 758722, 1001, 150.5m);
-                    // A form tab shows the forms' own ribbon page; its Guardar saves the form in the tab.
-                    Assert.Equal("Declaración", ((RibbonControl)Campo(principal, "ribbonControl")).SelectedPage.Text);
-                    Pulsar(principal, "OPF-1-1-2");
-
-                    List<int> abiertos = null;
-                    using (new VigiaVentanas(f => { abiertos = f is WizardDesinstalacionFormularios ? (List<int>)Campo(f, "modulosAbiertos") : abiertos; return f is Principal; }))
-                    {
-                        Pulsar(principal, "OP-1-2-2");
-                    }
-
-                    // 110 is the package's Plantilla.Identificador (stubs/FormularioMuestra/Empaquetador).
-                    Assert.Equal(new[] { 110 }, abiertos);
-
-                    CabeceraFormulario cabecera = new GestorFormulariosCP().ObtenerFormulariosUsuario(EstadoFormulario.Todos).Single();
-                    ((IPrincipal)principal).MostrarFormulario(cabecera, "Editar");
-                    Assert.Equal(new[] { "", "Formulario 110", "RCIVA-110-" + cabecera.Periodo }, pestanas.TabPages.Select(p => p.Text));
-                    Assert.Equal(150.5m, ManejadorTests.Tabla((IFormularios)pestanas.SelectedTabPage.Controls[0], "gridDetalle").Rows[0]["IMPORTE"]);
+                    prueba(principal, formulario);
                 }
             }
             finally
@@ -442,6 +423,47 @@ namespace Facilito.Tests
 
                 Borrar(nit);
             }
+        }
+
+        [Fact]
+        public void FormularioInstalado_SeAbreDesdeSuMosaicoSeGuardaYVuelveConEditar_ElDesinstaladorLoVeAbierto()
+        {
+            ConFormulario110("7100009", (principal, formulario) =>
+            {
+                XtraTabControl pestanas = (XtraTabControl)Campo(principal, "xtraTabControl");
+                ManejadorTests.Llenar(formulario, 758722, 1001, 150.5m);
+                // A form tab shows the forms' own ribbon page; its Guardar saves the form in the tab.
+                Assert.Equal("Declaración", ((RibbonControl)Campo(principal, "ribbonControl")).SelectedPage.Text);
+                Pulsar(principal, "OPF-1-1-2");
+
+                List<int> abiertos = null;
+                using (new VigiaVentanas(f => { abiertos = f is WizardDesinstalacionFormularios ? (List<int>)Campo(f, "modulosAbiertos") : abiertos; return f is Principal; }))
+                {
+                    Pulsar(principal, "OP-1-2-2");
+                }
+
+                // 110 is the package's Plantilla.Identificador (stubs/FormularioMuestra/Empaquetador).
+                Assert.Equal(new[] { 110 }, abiertos);
+
+                CabeceraFormulario cabecera = new GestorFormulariosCP().ObtenerFormulariosUsuario(EstadoFormulario.Todos).Single();
+                ((IPrincipal)principal).MostrarFormulario(cabecera, "Editar");
+                Assert.Equal(new[] { "", "Formulario 110", "RCIVA-110-" + cabecera.Periodo }, pestanas.TabPages.Select(p => p.Text));
+                Assert.Equal(150.5m, ManejadorTests.Tabla((IFormularios)pestanas.SelectedTabPage.Controls[0], "gridDetalle").Rows[0]["IMPORTE"]);
+            });
+        }
+
+        [Fact]
+        public void FormularioInstalado_ValidarListaLaReglaDeFila()
+        {
+            ConFormulario110("7100010", (principal, formulario) =>
+            {
+                ManejadorTests.Llenar(formulario, 758722, 1001, 150.5m);
+                ManejadorTests.Llenar(formulario, 758722, 1002, 0);
+                Pulsar(principal, "OPF-1-1-4");
+                // The error list as shown.
+                DataGridViewRow error = Assert.Single(((DataGridView)((Form)formulario).Controls.Find("gridErrores", true)[0]).Rows.Cast<DataGridViewRow>());
+                Assert.Equal(new object[] { "El importe debe ser mayor a CERO.", "2", "IMPORTE" }, new[] { error.Cells[1].Value, error.Cells[2].Value, error.Cells[3].Value });
+            });
         }
     }
 }

@@ -29,7 +29,8 @@ namespace FormularioMuestra
         private ComboBox comboMes = new ComboBox { Name = "comboMes", DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Left };
         private ComboBox comboGestion = new ComboBox { Name = "comboGestion", DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Left };
         private DataGridView gridDetalle = new DataGridView { Name = "gridDetalle", Dock = DockStyle.Fill };
-        private DataGridView gridErrores = new DataGridView { Name = "gridErrores", Dock = DockStyle.Bottom, ReadOnly = true, Height = 120 };
+        // Without a new-row line: Mono's grid does not show the first row added to an empty bound table.
+        private DataGridView gridErrores = new DataGridView { Name = "gridErrores", Dock = DockStyle.Bottom, ReadOnly = true, AllowUserToAddRows = false, Height = 120 };
 
         private DataSet datosFormulario = new DataSet("F110");
         private DataTable datos;
