@@ -128,7 +128,9 @@ namespace Facilito.Tests
             Assert.True(formulario.Guardar());
 
             AbrirDesdeGestor(Gestor().Rows[0], "Generar");
-            Assert.Single(Directory.GetFiles(VariablesGlobales.XpathFormulariosUsuarioLogueado.Replace('\\', '/'), documento + "*.dec"));
+            string dec = Assert.Single(Directory.GetFiles(VariablesGlobales.XpathFormulariosUsuarioLogueado.Replace('\\', '/'), documento + "*.dec"));
+            MelriZo.SIT.UtilesEncriptacion.Reader.StrPrivateKey = MelriZoTests.LlavePrivada;
+            Assert.Equal("PRUEBA", new MelriZo.GenerarDEC.GeneraDEC().AbreDEC("F110", dec).Tables["F110_Cabecera"].Rows[0]["NOMBREEMPLEADO"]);
             Assert.Equal("Generado", Gestor().Rows[0]["Estado"]);
 
             AbrirDesdeGestor(Gestor().Rows[0], "Eliminar");

@@ -265,9 +265,11 @@ namespace FormularioMuestra
             DataTable detalle = datos.Copy();
             detalle.AcceptChanges();
             string suma = detalle.Compute("SUM(IMPORTE)", string.Empty).ToString();
+            Dependiente dependiente = new OperacionesUsuario().ObtenerContribuyente(nit) as Dependiente;
+            string nombre = dependiente == null ? manejador.ObtenerDescripcionUsuario(nit) : string.Join(" ", new[] { dependiente.Nombres, dependiente.PrimerApellido, dependiente.SegundoApellido }.Where(n => !string.IsNullOrEmpty(n)));
             DataSet todo = new DataSet("F110");
             todo.Tables.Add(TablaUnaFila("F110_Cabecera", "FUNCIONARIODEPENDIENTE", "1", "ANEXO71", "", "ANEXO72", "", "ANEXO80", "", "NUMEROORDEN", "", "PERIODOMES", Mes.ToString(), "PERIODOANIO", Anio.ToString(),
-                "NOMBREEMPLEADO", manejador.ObtenerDescripcionUsuario(nit), "DOMICILIOEMPLEADO", "", "DOCUMENTOIDENTIDAD", nit, "EXPEDIDOEN", "", "NOMBREEMPLEADOR", "", "NITEMPLEADOR", "", "DOMICILIOEMPLEADOR", ""));
+                "NOMBREEMPLEADO", nombre, "DOMICILIOEMPLEADO", "", "DOCUMENTOIDENTIDAD", nit, "EXPEDIDOEN", "", "NOMBREEMPLEADOR", "", "NITEMPLEADOR", "", "DOMICILIOEMPLEADOR", ""));
             todo.Tables.Add(detalle);
             todo.Tables.Add(TablaUnaFila("F110_Pie", "SUMARUBRO1", suma, "TOTALRUBRO1", suma, "PAGOCUENTA", "0", "LUGAR", "", "DIA", DateTime.Now.Day.ToString(), "MES", DateTime.Now.Month.ToString(), "ANO", DateTime.Now.Year.ToString()));
             string respuesta = new GeneraDEC().GenerarDEC(todo, "F110", VariablesGlobales.XpathFormulariosUsuarioLogueado);
