@@ -453,6 +453,31 @@ namespace Facilito.Tests
         }
 
         [Fact]
+        public void FormularioInstalado_LaFilaEscritaEnLaGrillaTrasNuevoSeGuarda()
+        {
+            ConFormulario110("7100011", (principal, formulario) =>
+            {
+                Pulsar(principal, "OPF-1-1-1");
+                DataGridView grilla = (DataGridView)((Form)formulario).Controls.Find("gridDetalle", true)[0];
+                // Down on the empty grid gives a row; what is typed into a selected cell lands in it.
+                Llamar(grilla, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                foreach (KeyValuePair<string, string> celda in new Dictionary<string, string> { { "NIT", "758722" }, { "IMPORTE", "150.5" } })
+                {
+                    grilla.CurrentCell = grilla.Rows[0].Cells[celda.Key];
+                    grilla.BeginEdit(true);
+                    grilla.EditingControl.Text = celda.Value;
+                    grilla.EndEdit();
+                }
+
+                Pulsar(principal, "OPF-1-1-2");
+                CabeceraFormulario cabecera = new GestorFormulariosCP().ObtenerFormulariosUsuario(EstadoFormulario.Todos).Single();
+                ((IPrincipal)principal).MostrarFormulario(cabecera, "Editar");
+                System.Data.DataRow fila = Assert.Single(ManejadorTests.Tabla((IFormularios)((XtraTabControl)Campo(principal, "xtraTabControl")).SelectedTabPage.Controls[0], "gridDetalle").Rows.Cast<System.Data.DataRow>());
+                Assert.Equal(new object[] { 758722L, 150.5m }, new[] { fila["NIT"], fila["IMPORTE"] });
+            });
+        }
+
+        [Fact]
         public void FormularioInstalado_ValidarListaLaReglaDeFila()
         {
             ConFormulario110("7100010", (principal, formulario) =>

@@ -28,7 +28,8 @@ namespace FormularioMuestra
 
         private ComboBox comboMes = new ComboBox { Name = "comboMes", DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Left };
         private ComboBox comboGestion = new ComboBox { Name = "comboGestion", DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Left };
-        private DataGridView gridDetalle = new DataGridView { Name = "gridDetalle", Dock = DockStyle.Fill };
+        // Mono's own new-row line adds two rows to the bound table and loses what is typed into it: the form adds the rows (GridDetalleKeyDown).
+        private DataGridView gridDetalle = new DataGridView { Name = "gridDetalle", Dock = DockStyle.Fill, AllowUserToAddRows = false };
         // Without a new-row line: Mono's grid does not show the first row added to an empty bound table.
         private DataGridView gridErrores = new DataGridView { Name = "gridErrores", Dock = DockStyle.Bottom, ReadOnly = true, AllowUserToAddRows = false, Height = 120 };
 
@@ -55,6 +56,11 @@ namespace FormularioMuestra
             Controls.Add(panelPeriodo);
             Text = "Formulario 110";
             gridDetalle.CellValidating += GridDetalleCellValidating;
+            gridDetalle.DataError += GridDetalleDataError;
+            gridDetalle.KeyDown += GridDetalleKeyDown;
+            gridDetalle.EditingControlShowing += (sender, e) => { e.Control.PreviewKeyDown -= EditorPreviewKeyDown; e.Control.PreviewKeyDown += EditorPreviewKeyDown; };
+            // Inside the main window's tab Mono's grid does not take the focus on a click, so typed keys went elsewhere.
+            gridDetalle.MouseDown += (sender, e) => { gridDetalle.Focus(); if (datos.Rows.Count == 0) GridDetalleKeyDown(sender, new KeyEventArgs(Keys.Down)); };
         }
 
         #region Propiedades IFormularios
@@ -89,7 +95,7 @@ namespace FormularioMuestra
             OperacionesGenerador generador = new OperacionesGenerador();
             datos = generador.InicializarDatos(Grilla, ref reglasEspecificas, ref reglasGenerales, ref columnasLlaves, GetType().Assembly.Location);
             tablaErrores = generador.IniciarTablaErrores("Errores");
-            // Mono's grid commits a new row as soon as it is entered: required cells start from their type's default.
+            // A row is added to the table as soon as it is asked for: required cells start from their type's default.
             foreach (DataColumn columna in datos.Columns.Cast<DataColumn>().Where(c => !c.AllowDBNull && c.DefaultValue == DBNull.Value))
                 columna.DefaultValue = columna.DataType == typeof(string) ? string.Empty : columna.DataType == typeof(DateTime) ? DateTime.Today : Activator.CreateInstance(columna.DataType);
             string libreriaReglas = Path.Combine(Path.GetDirectoryName(typeof(CompiladorReglas).Assembly.Location), "ReglaEspecifica" + Grilla + ".dll");
@@ -321,6 +327,40 @@ namespace FormularioMuestra
                 tablaErrores.Clear();
                 e.Cancel = !ValidarCelda(e.RowIndex + 1, datos.Columns[gridDetalle.Columns[e.ColumnIndex].DataPropertyName].Caption, Convert.ToString(e.FormattedValue));
             }
+        }
+
+        /// <summary>
+        /// Down or Return on the last row, Tab on its last cell (or a click on the empty grid) adds a row and goes to it.
+        /// </summary>
+        private void GridDetalleKeyDown(object sender, KeyEventArgs e)
+        {
+            DataGridViewCell celda = gridDetalle.CurrentCell;
+            if (!gridDetalle.ReadOnly && (celda == null || celda.RowIndex == gridDetalle.Rows.Count - 1) && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter || (e.KeyCode == Keys.Tab && (celda == null || celda.ColumnIndex == gridDetalle.Columns.Count - 1))))
+            {
+                datos.Rows.Add(datos.NewRow());
+                int columna = e.KeyCode == Keys.Down && celda != null ? celda.ColumnIndex : gridDetalle.Columns.Cast<DataGridViewColumn>().First(c => !datos.Columns[c.DataPropertyName].AutoIncrement).Index;
+                gridDetalle.CurrentCell = gridDetalle.Rows[gridDetalle.Rows.Count - 1].Cells[columna];
+                e.Handled = true;
+            }
+        }
+
+        // Mono's grid loses the focus when Escape closes its editor, and Tab from the last cell leaves the grid: it takes it back (Tab adds the next row).
+        private void EditorPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            DataGridViewCell celda = gridDetalle.CurrentCell;
+            bool ultima = e.KeyCode == Keys.Tab && celda.RowIndex == gridDetalle.Rows.Count - 1 && celda.ColumnIndex == gridDetalle.Columns.Count - 1;
+            if (e.KeyCode == Keys.Escape || ultima)
+                BeginInvoke(new Action(() => { gridDetalle.Focus(); if (ultima) GridDetalleKeyDown(gridDetalle, new KeyEventArgs(Keys.Tab)); }));
+        }
+
+        /// <summary>
+        /// A value the column's type refuses is listed with the column and stays in the cell to be corrected (Escape restores the cell).
+        /// </summary>
+        private void GridDetalleDataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            tablaErrores.Clear();
+            tablaErrores.Rows.Add(1, e.Exception.Message, e.RowIndex + 1, datos.Columns[gridDetalle.Columns[e.ColumnIndex].DataPropertyName].Caption, "Validación tipo de dato.");
+            e.Cancel = true;
         }
 
         private static DataTable TablaUnaFila(string nombre, params string[] columnasValores)
