@@ -395,24 +395,53 @@ namespace Facilito.Tests
             }
         }
 
-        [Fact]
-        public void MosaicosYMisDeclaraciones_SiguenALosArchivos_AlInstalarEliminarYDesinstalar()
+        /// <summary>Runs a test for a dependent registered under nit; the menus and the sample form's module are put back after it.</summary>
+        private static void ConDependiente(string nit, Action prueba)
         {
-            const string nit = "7100010";
             ComoProgramaIniciado();
             string menus = VariablesGlobales.XpathMenus.Replace('\\', '/'), modulo = (VariablesGlobales.XpathPlantillas + "Form_RCIVA110_" + VariablesGlobales.VersionInterna).Replace('\\', '/');
             Dictionary<string, byte[]> menusOriginales = Directory.GetFiles(menus, "*.xml").ToDictionary(m => m, File.ReadAllBytes);
             bool habia = Directory.Exists(modulo);
             Borrar(nit);
-            new OperacionesUsuario().PersistirContribuyente(new Dependiente { DescripcionContribuyente = "DEPENDIENTE", DocumentoIdentidad = nit, ClaveFacilito = "clave710", Nombres = "PRUEBA" });
+            new OperacionesUsuario().PersistirContribuyente(new Dependiente { DescripcionContribuyente = "DEPENDIENTE", DocumentoIdentidad = nit, ClaveFacilito = "clave79", Nombres = "PRUEBA" });
             try
+            {
+                prueba();
+            }
+            finally
+            {
+                foreach (KeyValuePair<string, byte[]> menu in menusOriginales)
+                {
+                    File.WriteAllBytes(menu.Key, menu.Value);
+                }
+
+                if (!habia && Directory.Exists(modulo))
+                {
+                    Directory.Delete(modulo, true);
+                }
+
+                Borrar(nit);
+            }
+        }
+
+        /// <summary>Installs the sample form's package offline, which adds its tile.</summary>
+        private static void InstalarFormulario110()
+        {
+            string paquete, mensaje;
+            UtilitariosCP.CopiarArchivo(VariablesGlobales.XpathRootApp + "/servidor/Formularios/Form_RCIVA110_" + VariablesGlobales.VersionInterna + ".zip", VariablesGlobales.XpathPlantillas, out paquete);
+            Assert.True(new GestorFormulariosCP().InstalarFormulario(paquete, out mensaje), mensaje);
+        }
+
+        [Fact]
+        public void MosaicosYMisDeclaraciones_SiguenALosArchivos_AlInstalarEliminarYDesinstalar()
+        {
+            const string nit = "7100012";
+            ConDependiente(nit, () =>
             {
                 using (Principal principal = new Principal(nit))
                 {
                     principal.Show();
-                    string paquete, mensaje;
-                    UtilitariosCP.CopiarArchivo(VariablesGlobales.XpathRootApp + "/servidor/Formularios/" + Path.GetFileName(modulo) + ".zip", VariablesGlobales.XpathPlantillas, out paquete);
-                    Assert.True(new GestorFormulariosCP().InstalarFormulario(paquete, out mensaje), mensaje);
+                    InstalarFormulario110();
                     Assert.True(Esperar(() => Mosaicos(principal).Contains("Formulario 110")));
 
                     // A declaration saved from the new tile; Eliminar in Mis Declaraciones takes its row away.
@@ -431,42 +460,19 @@ namespace Facilito.Tests
                         Assert.True(Esperar(() => vista.RowCount == 0));
                     }
 
+                    string mensaje;
                     Assert.True(new GestorFormulariosCP().DesinstalarFormularios(new List<int> { 110 }, out mensaje), mensaje);
                     Assert.True(Esperar(() => !Mosaicos(principal).Contains("Formulario 110")));
                 }
-            }
-            finally
-            {
-                foreach (KeyValuePair<string, byte[]> menu in menusOriginales)
-                {
-                    File.WriteAllBytes(menu.Key, menu.Value);
-                }
-
-                if (!habia && Directory.Exists(modulo))
-                {
-                    Directory.Delete(modulo, true);
-                }
-
-                Borrar(nit);
-            }
+            });
         }
 
-        [Fact]
-        public void FormularioInstalado_SeAbreDesdeSuMosaicoSeGuardaYVuelveConEditar_ElDesinstaladorLoVeAbierto()
+        /// <summary>Installs the sample form's package offline and opens "Formulario 110" from its tile in the main window.</summary>
+        private static void ConFormulario110(string nit, Action<Principal, IFormularios> prueba)
         {
-            const string nit = "7100009";
-            ComoProgramaIniciado();
-            string menus = VariablesGlobales.XpathMenus.Replace('\\', '/'), modulo = (VariablesGlobales.XpathPlantillas + "Form_RCIVA110_" + VariablesGlobales.VersionInterna).Replace('\\', '/');
-            Dictionary<string, byte[]> menusOriginales = Directory.GetFiles(menus, "*.xml").ToDictionary(m => m, File.ReadAllBytes);
-            bool habia = Directory.Exists(modulo);
-            Borrar(nit);
-            new OperacionesUsuario().PersistirContribuyente(new Dependiente { DescripcionContribuyente = "DEPENDIENTE", DocumentoIdentidad = nit, ClaveFacilito = "clave79", Nombres = "PRUEBA" });
-            try
+            ConDependiente(nit, () =>
             {
-                // The offline install: the package is copied into Plantillas and installed, which adds its tile.
-                string paquete, mensaje;
-                UtilitariosCP.CopiarArchivo(VariablesGlobales.XpathRootApp + "/servidor/Formularios/" + Path.GetFileName(modulo) + ".zip", VariablesGlobales.XpathPlantillas, out paquete);
-                Assert.True(new GestorFormulariosCP().InstalarFormulario(paquete, out mensaje), mensaje);
+                InstalarFormulario110();
                 using (Principal principal = new Principal(nit))
                 {
                     XtraTabControl pestanas = (XtraTabControl)Campo(principal, "xtraTabControl");
@@ -475,40 +481,75 @@ namespace Facilito.Tests
                     Assert.Equal("Formulario 110", pestanas.SelectedTabPage.Text);
                     IFormularios formulario = (IFormularios)pestanas.SelectedTabPage.Controls[0];
                     Assert.True(((Form)formulario).Visible);
-                    ManejadorTests.Llenar(formulario, 758722, 1001, 150.5m);
-                    // A form tab shows the forms' own ribbon page; its Guardar saves the form in the tab.
-                    Assert.Equal("Declaración", ((RibbonControl)Campo(principal, "ribbonControl")).SelectedPage.Text);
-                    Pulsar(principal, "OPF-1-1-2");
-
-                    List<int> abiertos = null;
-                    using (new VigiaVentanas(f => { abiertos = f is WizardDesinstalacionFormularios ? (List<int>)Campo(f, "modulosAbiertos") : abiertos; return f is Principal; }))
-                    {
-                        Pulsar(principal, "OP-1-2-2");
-                    }
-
-                    // 110 is the package's Plantilla.Identificador (stubs/FormularioMuestra/Empaquetador).
-                    Assert.Equal(new[] { 110 }, abiertos);
-
-                    CabeceraFormulario cabecera = new GestorFormulariosCP().ObtenerFormulariosUsuario(EstadoFormulario.Todos).Single();
-                    ((IPrincipal)principal).MostrarFormulario(cabecera, "Editar");
-                    Assert.Equal(new[] { "", "Formulario 110", "RCIVA-110-" + cabecera.Periodo }, pestanas.TabPages.Select(p => p.Text));
-                    Assert.Equal(150.5m, ManejadorTests.Tabla((IFormularios)pestanas.SelectedTabPage.Controls[0], "gridDetalle").Rows[0]["IMPORTE"]);
+                    prueba(principal, formulario);
                 }
-            }
-            finally
+            });
+        }
+
+        [Fact]
+        public void FormularioInstalado_SeAbreDesdeSuMosaicoSeGuardaYVuelveConEditar_ElDesinstaladorLoVeAbierto()
+        {
+            ConFormulario110("7100009", (principal, formulario) =>
             {
-                foreach (KeyValuePair<string, byte[]> menu in menusOriginales)
+                XtraTabControl pestanas = (XtraTabControl)Campo(principal, "xtraTabControl");
+                ManejadorTests.Llenar(formulario, 758722, 1001, 150.5m);
+                // A form tab shows the forms' own ribbon page; its Guardar saves the form in the tab.
+                Assert.Equal("Declaración", ((RibbonControl)Campo(principal, "ribbonControl")).SelectedPage.Text);
+                Pulsar(principal, "OPF-1-1-2");
+
+                List<int> abiertos = null;
+                using (new VigiaVentanas(f => { abiertos = f is WizardDesinstalacionFormularios ? (List<int>)Campo(f, "modulosAbiertos") : abiertos; return f is Principal; }))
                 {
-                    File.WriteAllBytes(menu.Key, menu.Value);
+                    Pulsar(principal, "OP-1-2-2");
                 }
 
-                if (!habia && Directory.Exists(modulo))
+                // 110 is the package's Plantilla.Identificador (stubs/FormularioMuestra/Empaquetador).
+                Assert.Equal(new[] { 110 }, abiertos);
+
+                CabeceraFormulario cabecera = new GestorFormulariosCP().ObtenerFormulariosUsuario(EstadoFormulario.Todos).Single();
+                ((IPrincipal)principal).MostrarFormulario(cabecera, "Editar");
+                Assert.Equal(new[] { "", "Formulario 110", "RCIVA-110-" + cabecera.Periodo }, pestanas.TabPages.Select(p => p.Text));
+                Assert.Equal(150.5m, ManejadorTests.Tabla((IFormularios)pestanas.SelectedTabPage.Controls[0], "gridDetalle").Rows[0]["IMPORTE"]);
+            });
+        }
+
+        [Fact]
+        public void FormularioInstalado_LaFilaEscritaEnLaGrillaTrasNuevoSeGuarda()
+        {
+            ConFormulario110("7100011", (principal, formulario) =>
+            {
+                Pulsar(principal, "OPF-1-1-1");
+                DataGridView grilla = (DataGridView)((Form)formulario).Controls.Find("gridDetalle", true)[0];
+                // Down on the empty grid gives a row; what is typed into a selected cell lands in it.
+                Llamar(grilla, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                foreach (KeyValuePair<string, string> celda in new Dictionary<string, string> { { "NIT", "758722" }, { "IMPORTE", "150.5" } })
                 {
-                    Directory.Delete(modulo, true);
+                    grilla.CurrentCell = grilla.Rows[0].Cells[celda.Key];
+                    grilla.BeginEdit(true);
+                    grilla.EditingControl.Text = celda.Value;
+                    grilla.EndEdit();
                 }
 
-                Borrar(nit);
-            }
+                Pulsar(principal, "OPF-1-1-2");
+                CabeceraFormulario cabecera = new GestorFormulariosCP().ObtenerFormulariosUsuario(EstadoFormulario.Todos).Single();
+                ((IPrincipal)principal).MostrarFormulario(cabecera, "Editar");
+                System.Data.DataRow fila = Assert.Single(ManejadorTests.Tabla((IFormularios)((XtraTabControl)Campo(principal, "xtraTabControl")).SelectedTabPage.Controls[0], "gridDetalle").Rows.Cast<System.Data.DataRow>());
+                Assert.Equal(new object[] { 758722L, 150.5m }, new[] { fila["NIT"], fila["IMPORTE"] });
+            });
+        }
+
+        [Fact]
+        public void FormularioInstalado_ValidarListaLaReglaDeFila()
+        {
+            ConFormulario110("7100010", (principal, formulario) =>
+            {
+                ManejadorTests.Llenar(formulario, 758722, 1001, 150.5m);
+                ManejadorTests.Llenar(formulario, 758722, 1002, 0);
+                Pulsar(principal, "OPF-1-1-4");
+                // The error list as shown.
+                DataGridViewRow error = Assert.Single(((DataGridView)((Form)formulario).Controls.Find("gridErrores", true)[0]).Rows.Cast<DataGridViewRow>());
+                Assert.Equal(new object[] { "El importe debe ser mayor a CERO.", "2", "IMPORTE" }, new[] { error.Cells[1].Value, error.Cells[2].Value, error.Cells[3].Value });
+            });
         }
     }
 }
