@@ -60,7 +60,7 @@ namespace FormularioMuestra
             gridDetalle.KeyDown += GridDetalleKeyDown;
             gridDetalle.EditingControlShowing += (sender, e) => { e.Control.PreviewKeyDown -= EditorPreviewKeyDown; e.Control.PreviewKeyDown += EditorPreviewKeyDown; };
             // Inside the main window's tab Mono's grid does not take the focus on a click, so typed keys went elsewhere.
-            gridDetalle.MouseDown += (sender, e) => { gridDetalle.Focus(); if (datos.Rows.Count == 0) GridDetalleKeyDown(sender, new KeyEventArgs(Keys.Down)); };
+            gridDetalle.MouseDown += (sender, e) => { gridDetalle.Focus(); if (datos.Rows.Count == 0) AgregarFila(null); };
         }
 
         #region Propiedades IFormularios
@@ -330,17 +330,14 @@ namespace FormularioMuestra
         }
 
         /// <summary>
-        /// Down or Return on the last row, Tab on its last cell (or a click on the empty grid) adds a row and goes to it.
+        /// Down or Return on the last row, or Tab on its last cell, adds a row and goes to it.
         /// </summary>
         private void GridDetalleKeyDown(object sender, KeyEventArgs e)
         {
             DataGridViewCell celda = gridDetalle.CurrentCell;
-            if (!gridDetalle.ReadOnly && (celda == null || celda.RowIndex == gridDetalle.Rows.Count - 1) && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter || (e.KeyCode == Keys.Tab && (celda == null || celda.ColumnIndex == gridDetalle.Columns.Count - 1))))
+            if ((celda == null || celda.RowIndex == gridDetalle.Rows.Count - 1) && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter || (e.KeyCode == Keys.Tab && (celda == null || celda.ColumnIndex == gridDetalle.Columns.Count - 1))))
             {
-                datos.Rows.Add(datos.NewRow());
-                int columna = e.KeyCode == Keys.Down && celda != null ? celda.ColumnIndex : gridDetalle.Columns.Cast<DataGridViewColumn>().First(c => !datos.Columns[c.DataPropertyName].AutoIncrement).Index;
-                gridDetalle.CurrentCell = gridDetalle.Rows[gridDetalle.Rows.Count - 1].Cells[columna];
-                e.Handled = true;
+                e.Handled = AgregarFila(e.KeyCode == Keys.Down ? celda : null);
             }
         }
 
@@ -350,7 +347,20 @@ namespace FormularioMuestra
             DataGridViewCell celda = gridDetalle.CurrentCell;
             bool ultima = e.KeyCode == Keys.Tab && celda.RowIndex == gridDetalle.Rows.Count - 1 && celda.ColumnIndex == gridDetalle.Columns.Count - 1;
             if (e.KeyCode == Keys.Escape || ultima)
-                BeginInvoke(new Action(() => { gridDetalle.Focus(); if (ultima) GridDetalleKeyDown(gridDetalle, new KeyEventArgs(Keys.Tab)); }));
+                BeginInvoke(new Action(() => { gridDetalle.Focus(); if (ultima) AgregarFila(null); }));
+        }
+
+        /// <summary>
+        /// Adds a row to an editable grid and goes to it: to the column of the given cell, or else to the first column that is not numbered by itself.
+        /// </summary>
+        private bool AgregarFila(DataGridViewCell desde)
+        {
+            if (gridDetalle.ReadOnly)
+                return false;
+            datos.Rows.Add(datos.NewRow());
+            int columna = desde != null ? desde.ColumnIndex : gridDetalle.Columns.Cast<DataGridViewColumn>().First(c => !datos.Columns[c.DataPropertyName].AutoIncrement).Index;
+            gridDetalle.CurrentCell = gridDetalle.Rows[gridDetalle.Rows.Count - 1].Cells[columna];
+            return true;
         }
 
         /// <summary>
