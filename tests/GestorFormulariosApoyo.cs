@@ -110,17 +110,12 @@ namespace Facilito.Tests
             Directory.CreateDirectory(Temporal);
             string usuario = VariablesGlobales.XpathUsuarios + "\\" + nit;
             new UtilitariosCP().PersistirObjetoToXmlCifrado(new Contribuyente { Nit = nit, DescripcionContribuyente = "INDEPENDIENTE" }, usuario, nit + ".xml");
-            Directory.CreateDirectory(Ruta(usuario + "\\Formularios"));
+            Directory.CreateDirectory(UtilitariosCP.Ruta(usuario + "\\Formularios"));
             VariablesGlobales.UsuarioLogueado = nit;
             VariablesGlobales.XpathUsuarioLogueado = usuario;
             VariablesGlobales.FormulariosInstalados = new List<Plantilla>();
-            menu = Ruta(VariablesGlobales.XpathMenus + VariablesGlobales.NombeArchivoMenuGrafico);
+            menu = UtilitariosCP.Ruta(VariablesGlobales.XpathMenus + VariablesGlobales.NombeArchivoMenuGrafico);
             menuOriginal = File.ReadAllBytes(menu);
-        }
-
-        public static string Ruta(string ruta)
-        {
-            return ruta.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         /// <summary>Form_{sigla}{formulario}_{version}.zip holding the module folder and its Plantilla.</summary>
@@ -139,7 +134,7 @@ namespace Facilito.Tests
         /// <summary>A saved declaration FORM_*.zip with its UTF-16 Cabecera.bin.</summary>
         public void Declaracion(string periodo, string impuesto, int formulario, EstadoFormulario estado)
         {
-            string zip = Ruta(VariablesGlobales.XpathUsuarioLogueado + "\\Formularios\\FORM_" + impuesto + formulario + "_" + periodo.Replace("/", "") + ".zip");
+            string zip = UtilitariosCP.Ruta(VariablesGlobales.XpathUsuarioLogueado + "\\Formularios\\FORM_" + impuesto + formulario + "_" + periodo.Replace("/", "") + ".zip");
             CabeceraFormulario c = new CabeceraFormulario { Nit = Nit, Periodo = periodo, Impuesto = impuesto, Formulario = formulario, Estado = estado, TipoEnlace = TipoEnlace.FormularioFrm, PropiedadEditar = true, XpathFormulario = zip };
             UtilitariosCP.Comprimir(new Dictionary<string, byte[]> { { "Cabecera.bin", Encoding.Unicode.GetBytes(Xml(c)) } }, zip);
         }
@@ -148,7 +143,7 @@ namespace Facilito.Tests
         public void Actualizacion(params Obligacion[] obligaciones)
         {
             ArchivoActualizacion a = new ArchivoActualizacion { VectorObligaciones = obligaciones.ToList(), FechaDescarga = new DateTime(2026, 1, 15) };
-            UtilitariosCP.Comprimir(new Dictionary<string, byte[]> { { Nit + ".bin", Encoding.Unicode.GetBytes(Xml(a)) } }, Ruta(VariablesGlobales.XpathUsuarioLogueado + "\\" + Nit + "_" + VariablesGlobales.NombeArchivoActualización));
+            UtilitariosCP.Comprimir(new Dictionary<string, byte[]> { { Nit + ".bin", Encoding.Unicode.GetBytes(Xml(a)) } }, UtilitariosCP.Ruta(VariablesGlobales.XpathUsuarioLogueado + "\\" + Nit + "_" + VariablesGlobales.NombeArchivoActualización));
         }
 
         private static string Xml<T>(T objeto)
@@ -163,11 +158,11 @@ namespace Facilito.Tests
             File.WriteAllBytes(menu, menuOriginal);
             foreach (string m in modulos)
             {
-                string ruta = Ruta(VariablesGlobales.XpathPlantillas + m);
+                string ruta = UtilitariosCP.Ruta(VariablesGlobales.XpathPlantillas + m);
                 if (Directory.Exists(ruta)) Directory.Delete(ruta, true);
                 if (File.Exists(ruta + ".zip")) File.Delete(ruta + ".zip");
             }
-            Directory.Delete(Ruta(VariablesGlobales.XpathUsuarios + "\\" + Nit), true);
+            Directory.Delete(UtilitariosCP.Ruta(VariablesGlobales.XpathUsuarios + "\\" + Nit), true);
             Directory.Delete(Temporal, true);
         }
     }

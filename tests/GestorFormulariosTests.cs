@@ -19,19 +19,19 @@ namespace Facilito.Tests
     {
         private static bool Instalado(string modulo)
         {
-            return File.Exists(Escenario.Ruta(VariablesGlobales.XpathPlantillas + modulo + "\\" + modulo + ".xml"));
+            return File.Exists(UtilitariosCP.Ruta(VariablesGlobales.XpathPlantillas + modulo + "\\" + modulo + ".xml"));
         }
 
         private static bool EnMenu(string nombre)
         {
-            return File.ReadAllText(Escenario.Ruta(VariablesGlobales.XpathMenus + VariablesGlobales.NombeArchivoMenuGrafico)).Contains(nombre);
+            return File.ReadAllText(UtilitariosCP.Ruta(VariablesGlobales.XpathMenus + VariablesGlobales.NombeArchivoMenuGrafico)).Contains(nombre);
         }
 
         [Fact]
         public void InstalaEnLineaLosFormulariosQueOfreceElServidor()
         {
             // Other tests install the same package: the server's list must offer it as not installed.
-            string modulo = Escenario.Ruta(VariablesGlobales.XpathPlantillas + "Form_RCIVA110_1");
+            string modulo = UtilitariosCP.Ruta(VariablesGlobales.XpathPlantillas + "Form_RCIVA110_1");
             if (Directory.Exists(modulo)) Directory.Delete(modulo, true);
             using (Escenario e = new Escenario("1020304042"))
             using (Dialogos d = new Dialogos())
@@ -117,7 +117,7 @@ namespace Facilito.Tests
             using (WizardDesinstalacionFormularios w = new WizardDesinstalacionFormularios())
             {
                 string modulo = "Form_TGF42003_" + VariablesGlobales.VersionInterna, mensaje;
-                string zip = e.Paquete(42003, "TGF", VariablesGlobales.VersionInterna, Escenario.Ruta(VariablesGlobales.XpathPlantillas));
+                string zip = e.Paquete(42003, "TGF", VariablesGlobales.VersionInterna, UtilitariosCP.Ruta(VariablesGlobales.XpathPlantillas));
                 Assert.True(new GestorFormulariosCP().InstalarFormulario(zip, out mensaje), mensaje);
                 w.Inicializar();
                 Dialogos.Llamar(w, "DesplegarFormulariosADesinstalar");
@@ -145,7 +145,7 @@ namespace Facilito.Tests
             using (Escenario e = new Escenario("4204203"))
             {
                 string modulo = "Form_TGF42004_" + VariablesGlobales.VersionInterna;
-                string zip = e.Paquete(42004, "TGF", VariablesGlobales.VersionInterna, Escenario.Ruta(VariablesGlobales.XpathPlantillas));
+                string zip = e.Paquete(42004, "TGF", VariablesGlobales.VersionInterna, UtilitariosCP.Ruta(VariablesGlobales.XpathPlantillas));
                 using (ActualizacionFormulario f = new ActualizacionFormulario(modulo, "'" + zip + "'"))
                 {
                     f.Show();

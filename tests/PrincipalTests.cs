@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -329,11 +328,7 @@ namespace Facilito.Tests
                     PulsarMosaico(principal, "Consultas en Línea");
                 }
 
-                for (int i = 0; i < 50 && (!File.Exists(marca) || File.ReadAllLines(marca).Length < 3); i++)
-                {
-                    Thread.Sleep(100);
-                }
-
+                Esperar(() => File.Exists(marca) && File.ReadAllLines(marca).Length >= 3);
                 Assert.Equal(new[]
                 {
                     "http://127.0.0.1:8085/Enlaces?opcion=Consultas&nit=" + nit,

@@ -320,7 +320,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.Utilitarios
             }
         }
         /// <summary>Las rutas del aplicativo usan '\'; se llevan al separador del sistema</summary>
-        private static string Ruta(string ruta)
+        public static string Ruta(string ruta)
         {
             return ruta.Replace('\\', Path.DirectorySeparatorChar);
         }

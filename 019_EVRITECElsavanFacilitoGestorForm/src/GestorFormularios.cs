@@ -3,6 +3,7 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
     #region Using de la clase
     using EVRITEC.Elsavan.ControlFacilito.CP;
     using EVRITEC.Elsavan.ControlFacilito.EN;
+    using EVRITEC.Elsavan.ControlFacilito.Utilitarios;
     using EVRITEC.Elsavan.Facilito.GestorFormularios.CP;
     using System;
     using System.Data;
@@ -65,7 +66,7 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
             if (formularioDir.Exists)
             {
                 //Inicializacion de Sistema de Archivo de Control - ControlFacilito
-                fileSystemWatcher.Path = (VariablesGlobales.XpathUsuarioLogueado + formulariosCp.subXpath).Replace('\\', Path.DirectorySeparatorChar);
+                fileSystemWatcher.Path = UtilitariosCP.Ruta(VariablesGlobales.XpathUsuarioLogueado + formulariosCp.subXpath);
                 /* Watch for changes in LastWrite times, and
                    the renaming of files or directories. */
                 fileSystemWatcher.Changed += OnFileSystemWatcherFormulariosChanged;
