@@ -111,8 +111,8 @@ namespace Facilito.Tests
                     pasos.SiguienteOFinalizar();
                 };
                 Iniciar();
-                // The program does not dispose the dialog; left to the finalizer, Mono's Form.Dispose fails there.
-                eliminar.Dispose();
+                // Left to the finalizer, Mono's Form.Dispose fails there: the program disposes the dialog.
+                Assert.True(eliminar.IsDisposed);
                 Assert.Equal("El usuario fue eliminado correctamente.", apoyo.Mensajes.Last());
             }
             Assert.Equal(new[] { true, false }, listados);

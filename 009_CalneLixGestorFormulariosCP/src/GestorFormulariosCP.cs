@@ -495,7 +495,9 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.CP
             {
                 string exePath = Path.GetFileNameWithoutExtension(fileName);
                 // Application.Exit only closes the forms and message loops, so the following
-                // Process.Start still runs and launches the new instance.
+                // Process.Start still runs and launches the new instance. Called from a modal window
+                // under Mono, Exit ends only that window's loop: the main window ends the process
+                // when it returns.
                 Application.Exit();
                 Process.Start(Application.ExecutablePath, exePath + " '" + fileName + "'");
             }

@@ -441,7 +441,8 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
 
                     // Application.Exit returns to this method, so the next line still starts
                     // ActualizarSoftware.exe and the loop keeps going for any further "Agente"
-                    // folder.
+                    // folder. Under Mono, Exit ends only this modal wizard's loop: the main window
+                    // ends the process when the wizard returns.
                     Application.Exit();
                     System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "ActualizarSoftware.exe"));
                 }

@@ -80,6 +80,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
             // Opens the user-deletion dialog.
             var eliminarUsuario = new EliminarUsuario();
             eliminarUsuario.ShowDialog();
+            eliminarUsuario.Dispose();
             ObtenerContribuyentes();
         }
 
@@ -204,6 +205,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
         {
             var password = new RestaurarContrasena();
             password.ShowDialog();
+            password.Dispose();
         }
 
         private bool VerificarVersionUsuarios()

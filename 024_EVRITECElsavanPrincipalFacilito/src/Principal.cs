@@ -149,6 +149,9 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 				if (opcionMenu.Modal)
 				{
 					interfaz.MostrarDialogo();
+					// A tool that restarts the program calls Application.Exit inside its modal loop; under Mono that
+					// ends only the tool's loop and this window's Application.Run never returns, so the process ends here.
+					if (this.IsDisposed) Environment.Exit(0);
 				}
 				else
 				{
