@@ -70,7 +70,7 @@ namespace Facilito.Tests
             Registrar("Clave2024*");
             Eliminar(Documento);
             var listados = new System.Collections.Generic.List<bool>();
-            Form eliminar = null;
+            Form eliminar = null, restaurar = null;
             using (var apoyo = new UsuariosApoyo())
             {
                 apoyo.AlAbrir = f =>
@@ -83,6 +83,12 @@ namespace Facilito.Tests
                         Clic(Campo<Control>(f, "btnEliminar"));
                         return;
                     }
+                    if (f is RestaurarContrasena)
+                    {
+                        restaurar = f;
+                        Clic(Campo<Control>(f, "btnCancelar"));
+                        return;
+                    }
                     var wizard = f as Wizard;
                     if (wizard == null)
                     {
@@ -92,6 +98,7 @@ namespace Facilito.Tests
                         listados.Add(lista.Contains(Documento));
                         Clic(Campo<Control>(f, "btnSalir"));
                         listados.Add(lista.Contains(Nit));
+                        Clic(Campo<Control>(f, "btnRecuperaContrasena"));
                         Clic(Campo<Control>(f, "btnCancelar"));
                         return;
                     }
@@ -111,8 +118,9 @@ namespace Facilito.Tests
                     pasos.SiguienteOFinalizar();
                 };
                 Iniciar();
-                // Left to the finalizer, Mono's Form.Dispose fails there: the program disposes the dialog.
+                // Left to the finalizer, Mono's Form.Dispose fails there: the program disposes both dialogs.
                 Assert.True(eliminar.IsDisposed);
+                Assert.True(restaurar.IsDisposed);
                 Assert.Equal("El usuario fue eliminado correctamente.", apoyo.Mensajes.Last());
             }
             Assert.Equal(new[] { true, false }, listados);
