@@ -59,7 +59,13 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                         resultado = "Los archivos no se descomprimieron correctamente";
                         return null;
                     }
+                    List<Plantilla> instalados = VariablesGlobales.FormulariosInstalados;
                     CargarLibrerias(VariablesGlobales.XpathPlantillas + Path.GetFileNameWithoutExtension(zipFileName), SearchOption.AllDirectories);
+                    if (instalados != null)
+                    {
+                        instalados.AddRange(VariablesGlobales.FormulariosInstalados);
+                        VariablesGlobales.FormulariosInstalados = instalados;
+                    }
                     string archivo = VariablesGlobales.XpathPlantillas + Path.GetFileNameWithoutExtension(zipFileName) + "\\" + Path.GetFileNameWithoutExtension(zipFileName) + ".xml";
                     Plantilla plantilla = utilitarios.RecuperarXmlToObjeto<Plantilla>(archivo);
                     return plantilla;
