@@ -72,9 +72,10 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
             {
                 msj = "Hubo un problema al descargar el archivo de actualización.";
                 string carpetaBase = VariablesGlobales.XpathUsuarios + "\\" + nit;
-                if (Directory.Exists(carpetaBase))
+                string archivoParcial = carpetaBase + "\\" + nit + "_ArchivoActualizacion.zip";
+                if (File.Exists(archivoParcial))
                 {
-                    Directory.Delete(carpetaBase, true);
+                    File.Delete(archivoParcial);
                 }
 
                 return false;
@@ -234,7 +235,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                 else
                 {
                     miInstancia = Assembly.Load(libreria);
-                    ObjectHandle mihandle = Activator.CreateInstance(miInstancia.FullName, instancia);
+                    ObjectHandle mihandle = Activator.CreateInstance(miInstancia.FullName, libreria + "." + instancia);
                     
                     System.Windows.Forms.Form objFormulario = (System.Windows.Forms.Form)mihandle.Unwrap();
                     return objFormulario;
