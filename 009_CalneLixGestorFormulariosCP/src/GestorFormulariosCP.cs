@@ -230,9 +230,9 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.CP
                         unRow["Impuesto"] = obligacion.SiglaImpuesto;
                         unRow["Formulario"] = obligacion.CodFormulario;
                         unRow["FechaPlazo"] = obligacion.ProximoVencimiento.ToShortDateString();
-                        // SingleOrDefault throws if more than one saved form has the same period,
-                        // tax and form code. Nothing in this method catches that.
-                        var detalleForm = formularios.SingleOrDefault(form => form.Periodo == obligacion.PeriodoAPresentar && form.Impuesto == obligacion.SiglaImpuesto && form.Formulario == obligacion.CodFormulario);
+                        // If more than one saved form has the same period, tax and form code,
+                        // the first one found is used.
+                        var detalleForm = formularios.FirstOrDefault(form => form.Periodo == obligacion.PeriodoAPresentar && form.Impuesto == obligacion.SiglaImpuesto && form.Formulario == obligacion.CodFormulario);
                         if (detalleForm != null && formularios.Contains(detalleForm))
                         {
                             // These checks run in order and later ones overwrite Estado. A future
