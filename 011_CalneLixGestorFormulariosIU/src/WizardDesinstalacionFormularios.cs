@@ -164,6 +164,7 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
         private void WizardControlInstalacionFormulariosSelectedPageChanged(object sender, WizardPageChangedEventArgs e)
         {
             // Every page change reloads the installed modules from gestorFormularios.
+            formulariosADesinstalar.Clear();
             DesplegarFormulariosADesinstalar();
         }
 
