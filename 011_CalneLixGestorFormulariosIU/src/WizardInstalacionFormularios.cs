@@ -359,9 +359,21 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
                     }
 
                     //Se copia la plantilla zip a la ruta donde el agente busca plantillas
-                    System.IO.File.Copy(openFileDialog.FileName, VariablesGlobales.XpathPlantillas + System.IO.Path.GetFileName(openFileDialog.FileName), true);
+                    bool copiado = true;
+                    try
+                    {
+                        System.IO.File.Copy(openFileDialog.FileName, VariablesGlobales.XpathPlantillas + System.IO.Path.GetFileName(openFileDialog.FileName), true);
+                    }
+                    catch (System.IO.IOException)
+                    {
+                        copiado = false;
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        copiado = false;
+                    }
 
-                    if (!System.IO.File.Exists(VariablesGlobales.XpathPlantillas + System.IO.Path.GetFileName(openFileDialog.FileName)))
+                    if (!copiado || !System.IO.File.Exists(VariablesGlobales.XpathPlantillas + System.IO.Path.GetFileName(openFileDialog.FileName)))
                     {
                         string mensajeFallaCopiado = "No se pudo copiar el archivo zip a la ruta especificada.";
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, mensajeFallaCopiado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
