@@ -291,7 +291,8 @@ namespace CalneLix.Manejador.CN
                     {
                         instancia = TipoClase[0].CreateInstance(libreria + "." + nombreInstancia);
                     }
-                    InstanciaLibrerias.Add(libreria + "." + nombreInstancia, instancia);
+                    if (instancia != null)
+                        InstanciaLibrerias.Add(libreria + "." + nombreInstancia, instancia);
                 }
 
                 //// Ejecuta las validaciones internas

@@ -202,13 +202,14 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
                     asm = AppDomain.CurrentDomain.GetAssemblies();
                     // The first loaded assembly whose name contains Libreria is used, and the type
                     // name is Libreria + "." + Instancia. If none matches, objeto stays null and
-                    // that null is what gets cached.
+                    // nothing is cached, so a later call looks again.
                     var listOfAssemblies = asm.Where(a => a.GetName().ToString().Contains(libreria)).ToList();
                     if ((listOfAssemblies.Count > 0))
                     {
                         objeto = listOfAssemblies[0].CreateInstance(libreria + "." + instancia);
                     }
-                    InstanciaLibrerias.Add(libreria + "." + instancia, objeto);
+                    if (objeto != null)
+                        InstanciaLibrerias.Add(libreria + "." + instancia, objeto);
                 }
 
                 #endregion
@@ -271,7 +272,8 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
                     {
                         objeto = listOfAssemblies[0].CreateInstance(libreria + "." + instancia);
                     }
-                    InstanciaLibrerias.Add(libreria + "." + instancia, objeto);
+                    if (objeto != null)
+                        InstanciaLibrerias.Add(libreria + "." + instancia, objeto);
                 }
 
                 #endregion
