@@ -316,11 +316,11 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
             const int EmitidaManaulmentePorContingenciaFacturasComputarizadas = 2;            
             string estado = fila[3].ToString();
             string codigoControl = fila[6].ToString();
-            // The status text must have at least four characters; shorter values make Substring
-            // throw.
-            if (estado.Substring(3, 1) == Anulada.ToString() 
+            // Status text shorter than four characters is not treated as voided or manually
+            // issued.
+            if (estado.Length > 3 && (estado.Substring(3, 1) == Anulada.ToString() 
                 || estado.Substring(3, 1) == EmitidaManaulmentePorContingenciaFacturasComputarizadas.ToString()
-                || estado.Substring(3, 1) == controlEmitidaManualmente.ToString())
+                || estado.Substring(3, 1) == controlEmitidaManualmente.ToString()))
             {
                 // Voided and manually issued invoices need no control code.
                 return dataTableErrores;
@@ -345,8 +345,8 @@ namespace EVRITEC.ZENTALIA.General.Facilito.Manejador.CN
         {
             List<int> rowsOk = new List<int>();
             rowsOk.Add(0); //Add first row by default.
-            // Stops before the last view row, so the last row is never checked.
-            for (int i = 1; i < view.RowCount - 1; )
+            // Checks every view row after the first.
+            for (int i = 1; i < view.RowCount; )
             {
                 bool duplicate = false;
                 foreach (int row in rowsOk)
