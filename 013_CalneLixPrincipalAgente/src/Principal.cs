@@ -871,7 +871,7 @@ namespace CalneLix.PrincipalAgente
             var contribuyente_nombre = " ";
             var info = " ";
 
-            // A Dependiente shows their full name under "Nombre:", and anything else shows Razon
+            // A Dependiente shows their full name under "Nombre:", and a Contribuyente shows Razon
             // under "Razón social:".
             if (VariablesGlobales.UsuarioLogueado != string.Empty)
             {
@@ -881,7 +881,7 @@ namespace CalneLix.PrincipalAgente
                     info = dependiente.Nombres + " " + dependiente.PrimerApellido + " " + dependiente.SegundoApellido;
                     contribuyente_nombre = "Nombre: ";
                 }
-                else
+                else if (contribuyente != null)
                 {
                     info = contribuyente.Razon;
                     contribuyente_nombre = "Razón social: ";
@@ -1113,7 +1113,8 @@ namespace CalneLix.PrincipalAgente
             while (flpAccesos.Controls.Count > 0)
             {
                 AccesoDirecto acceso = flpAccesos.Controls.OfType<AccesoDirecto>().FirstOrDefault();
-                OpcionMenu menuPadre = agenteCp.BuscarMenu(agenteCp.MenuGrafico, acceso.Identificador);
+                OpcionMenu menuPadre = agenteCp.BuscarMenu(agenteCp.MenuGrafico, acceso.Identificador)
+                                       ?? agenteCp.BuscarMenu(agenteCp.MenuSuperior, acceso.Identificador);
 
                 if (!CerrarModulo(menuPadre))
                 {
@@ -1220,7 +1221,8 @@ namespace CalneLix.PrincipalAgente
         protected void EventoClickAccesoDirecto(object sender, EventArgs e)
         {
             AccesoDirecto accesoDirecto = (AccesoDirecto)sender;
-            OpcionMenu menuPadre = agenteCp.BuscarMenu(agenteCp.MenuGrafico, accesoDirecto.Identificador);
+            OpcionMenu menuPadre = agenteCp.BuscarMenu(agenteCp.MenuGrafico, accesoDirecto.Identificador)
+                                   ?? agenteCp.BuscarMenu(agenteCp.MenuSuperior, accesoDirecto.Identificador);
             // Reopening through a shortcut reuses the existing instance, so no second shortcut is
             // added.
             AbrirModulo(menuPadre);

@@ -44,17 +44,6 @@ namespace DevExpress.XtraTab
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
-    /// <summary>Arguments of CloseButtonClick: the page whose close button was pressed.</summary>
-    public class ClosePageButtonEventArgs : EventArgs
-    {
-        public ClosePageButtonEventArgs(XtraTabPage page)
-        {
-            this.Page = page;
-        }
-
-        public XtraTabPage Page { get; private set; }
-    }
-
     public class XtraTabPage : Panel
     {
         private DefaultBoolean showCloseButton = DefaultBoolean.Default;
@@ -229,13 +218,12 @@ namespace DevExpress.XtraTab
             }
         }
 
-        /// <summary>Presses the close button of a page, as a click on it does.</summary>
+        /// <summary>Presses the close button of a page, as a click on it does; the page is not selected.</summary>
         public void CerrarPagina(XtraTabPage pagina)
         {
-            this.Seleccionar(pagina);
-            if (this.seleccionada == pagina && this.CloseButtonClick != null)
+            if (this.CloseButtonClick != null)
             {
-                this.CloseButtonClick(this, new ClosePageButtonEventArgs(pagina));
+                this.CloseButtonClick(this, new ViewInfo.ClosePageButtonEventArgs(pagina));
             }
         }
 
@@ -405,5 +393,19 @@ namespace DevExpress.XtraTab
         {
             this.PerformLayout();
         }
+    }
+}
+
+namespace DevExpress.XtraTab.ViewInfo
+{
+    /// <summary>Arguments of CloseButtonClick: the page whose close button was pressed.</summary>
+    public class ClosePageButtonEventArgs : EventArgs
+    {
+        public ClosePageButtonEventArgs(XtraTabPage page)
+        {
+            this.Page = page;
+        }
+
+        public XtraTabPage Page { get; private set; }
     }
 }
