@@ -266,6 +266,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
         {
             errorProviderUCEditarCuenta.Clear();
             errores.Clear();
+            bool guardado = false;
 
             if (usuario.DescripcionContribuyente == "DEPENDIENTE")
             {
@@ -354,6 +355,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
                         // PersistirContribuyente is called.
                         usuariosCp.AdicionarContribuyente(dependiente);
                         usuariosCp.PersistirContribuyente();
+                        guardado = true;
 
                         XtraMessageBox.Show(this, "Los datos se guardaron correctamente.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -408,16 +410,17 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
                         
                         usuariosCp.AdicionarContribuyente(contribuyente);
                         usuariosCp.PersistirContribuyente();
+                        guardado = true;
 
                         XtraMessageBox.Show(this, "Los datos se guardaron correctamente.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
             }
 
-            // When validation left no errors, the saved form data file DatosFormularios.xml in the
+            // When the changes were saved, the saved form data file DatosFormularios.xml in the
             // user's folder is deleted. The File.Exists check keeps the delete from running on a
             // missing file.
-            if (errores.Count == 0)
+            if (guardado)
             {
                 UtilitariosCP util = new UtilitariosCP();
                 string ruta = Path.Combine(VariablesGlobales.XpathUsuarioLogueado, "DatosFormularios.xml");
