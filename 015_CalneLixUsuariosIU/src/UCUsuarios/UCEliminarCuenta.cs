@@ -172,7 +172,14 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
                 // The folder path comes from the dictionary filled by ObtenerContribuyentes, so
                 // that method must have run first.
                 directorio = contribuyentes.FirstOrDefault(x => x.Key == cmbNit.Text).Value;
-                if (IsDirectory(directorio))
+                if (!System.IO.Directory.Exists(directorio))
+                {
+                    // Without a folder on disk there is nothing to delete besides the account.
+                    usuariosCp.EliminarUsuarioAplicativo(cmbNit.Text);
+                    XtraMessageBox.Show(this, "El usuario fue eliminado correctamente.",
+                    "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else if (IsDirectory(directorio))
                 {   
                     // The account is removed from the application before its folder is deleted. If
                     // the folder delete then throws, the account record is already gone.
@@ -188,15 +195,21 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
             }
             catch (System.IO.IOException)
             {
-                // Also reached when the folder is missing, because GetAttributes then throws a
-                // subclass of IOException. In that case EliminarUsuarioAplicativo was never called
-                // and no message is shown. This delete is non-recursive, so it removes the folder
-                // only if it is already empty.
+                // This delete is non-recursive, so it removes the folder only if it is already
+                // empty.
                 if (System.IO.Directory.Exists(directorio))
                 {
-                    System.IO.Directory.Delete(directorio);
-                    XtraMessageBox.Show(this, "El usuario fue eliminado correctamente.",
-                    "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    try
+                    {
+                        System.IO.Directory.Delete(directorio);
+                        XtraMessageBox.Show(this, "El usuario fue eliminado correctamente.",
+                        "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    catch (System.IO.IOException)
+                    {
+                        XtraMessageBox.Show(this, "No se pudieron eliminar todos los archivos del usuario.\n(" + directorio + ")",
+                        "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
                 
             }
