@@ -329,10 +329,9 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.CP
 
 
 
-                        // A match needs the same period, tax and form code. SingleOrDefault throws
-                        // InvalidOperationException if two saved forms share all three. Nothing in
-                        // this method catches that.
-                        CabeceraFormulario objetoFormularios = listaFormulariosUsuario.SingleOrDefault(f => f.Periodo == itemObligaciones.PeriodoAPresentar && f.Impuesto == itemObligaciones.SiglaImpuesto && f.Formulario == itemObligaciones.CodFormulario);
+                        // A match needs the same period, tax and form code. If several saved forms
+                        // share all three, the first one found is used.
+                        CabeceraFormulario objetoFormularios = listaFormulariosUsuario.FirstOrDefault(f => f.Periodo == itemObligaciones.PeriodoAPresentar && f.Impuesto == itemObligaciones.SiglaImpuesto && f.Formulario == itemObligaciones.CodFormulario);
 
                         if (objetoFormularios != null && listaFormulariosUsuario.Contains(objetoFormularios))
                         {
