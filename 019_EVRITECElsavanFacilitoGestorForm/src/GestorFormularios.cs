@@ -249,6 +249,10 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
         private void GridView_StartSorting(object sender, EventArgs e)
         {
             DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection sortInfo = gridView.SortInfo;
+            if (sortInfo.View.SortedColumns.Count == 0)
+            {
+                return;
+            }
             string campo = sortInfo.View.SortedColumns[0].ToString();
             if (campo == "PERIODO")
             {
