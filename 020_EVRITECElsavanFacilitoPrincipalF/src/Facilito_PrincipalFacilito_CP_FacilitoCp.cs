@@ -33,14 +33,14 @@ namespace EVRITEC.Elsavan.Facilito.PrincipalFacilito.CP
         public bool RecuperarMenuGrafico()
         {       
             OpcionCompuesta op = operacionesMenu.RecuperarMenu(VariablesGlobales.XpathMenus + VariablesGlobales.NombeArchivoMenuGrafico);
+            if (op == null) return false;
 
 
 
             Assembly[] asm = AppDomain.CurrentDomain.GetAssemblies();
             string identificador = "OP-1";
             // The cast fails unless the entry "OP-1" exists and is an OpcionCompuesta, and the
-            // foreach cast fails if any of its children is not an OpcionFinal; both run before op
-            // is checked for null.
+            // foreach cast fails if any of its children is not an OpcionFinal.
             Object opP = operacionesMenu.BuscarMenu(op, identificador);
             var opcion = (OpcionCompuesta)opP;
             // A missing library is detected by a substring match of Libreria against each loaded
@@ -76,6 +76,7 @@ namespace EVRITEC.Elsavan.Facilito.PrincipalFacilito.CP
         public bool RecuperarMenuSuperior()
         {
             OpcionCompuesta op = operacionesMenu.RecuperarMenu(VariablesGlobales.XpathMenus + VariablesGlobales.NombeArchivoMenuSuperior);
+            if (op == null) return false;
 
 
             Assembly[] asm = AppDomain.CurrentDomain.GetAssemblies();
