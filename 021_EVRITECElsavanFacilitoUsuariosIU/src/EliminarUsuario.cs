@@ -102,12 +102,24 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
                         
                     }
 
-                    // File.GetAttributes throws if the path does not exist. If the path is not a
-                    // directory, nothing is deleted, yet the dialog still returns OK.
-                    if (IsDirectory(path))
+                    // A missing folder only removes the account record. If the path is a file,
+                    // nothing is deleted, yet the dialog still returns OK.
+                    if (Directory.Exists(path) || !File.Exists(path))
                     {
                         // If the recursive delete throws, the account record is kept.
-                        Directory.Delete(path, true);
+                        if (Directory.Exists(path))
+                        {
+                            try
+                            {
+                                Directory.Delete(path, true);
+                            }
+                            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, "No se pudo eliminar la carpeta del usuario. Cierre los archivos abiertos e intente de nuevo.",
+                                    "Facilito", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return;
+                            }
+                        }
                         this.usuariosCp.EliminarUsuarioAplicativo(cmbNit.Text);
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "El usuario fue eliminado correctamente." +
                    "", "Facilito", MessageBoxButtons.OK, MessageBoxIcon.Information);
