@@ -93,9 +93,9 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
                 // When CheckBoxContraseña is unchecked, Validar succeeds after only the
                 // old-password check. The handler then cleared txtNuevoPassword, so the empty text
                 // is what gets encrypted here.
+                string claveAnterior = usuario.ClaveFacilito;
                 usuario.ClaveFacilito = usuariosCp.EncriptarClave(this.txtNuevoPassword.Text);
-                // On false nothing is shown and the form stays open, but usuario already holds the
-                // new hash in memory.
+                // On false the previous hash is restored in memory and the form stays open.
                 if (usuariosCp.PersistirContribuyente(usuario))
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "Contraseña cambiada exitosamente", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -105,6 +105,11 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
                     txtNuevoPassword.Text = string.Empty;
                     txtRepiteNuevoPassword.Text = string.Empty;
                     Close();
+                }
+                else
+                {
+                    usuario.ClaveFacilito = claveAnterior;
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "Ocurrió un error al tratar de cambiar la contraseña.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
