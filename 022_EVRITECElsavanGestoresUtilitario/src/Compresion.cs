@@ -190,11 +190,10 @@ namespace EVRITEC.Elsavan.Gestores.Utilitarios.CN
                                     {
                                         throw new Exception("Ya existe un archivo comprimido llamado : " + directorioNombreArchivoDestino + ".");
                                     }
-                                    if (!Directory.Exists(directorioActual))
+                                    if (!Directory.Exists(Path.GetDirectoryName(directorioNombreArchivoDestino)))
                                     {
-                                        // Creates directorioDestino rather than directorioActual,
-                                        // and Directory.CreateDirectory throws on an empty string.
-                                        Directory.CreateDirectory(directorioDestino);
+                                        // Creates the folder that will hold the extracted file.
+                                        Directory.CreateDirectory(Path.GetDirectoryName(directorioNombreArchivoDestino));
                                     }
                                     // Escritura del archivo descomprimido
                                     using (inputStream = File.Create(directorioNombreArchivoDestino))
@@ -222,9 +221,8 @@ namespace EVRITEC.Elsavan.Gestores.Utilitarios.CN
 
                                 if (!Directory.Exists(directorioDeEntrada))
                                 {
-                                    // Creates empty directories stored in the zip. Files in
-                                    // subfolders rely on their folder entry coming first in the
-                                    // zip.
+                                    // Creates empty directories stored in the zip. Folders of
+                                    // files are created when each file is extracted.
                                     Directory.CreateDirectory(directorioDeEntrada);
                                 }
                             }
