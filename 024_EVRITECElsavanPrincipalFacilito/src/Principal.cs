@@ -761,9 +761,11 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 			{
 				// Ignores the home tab. The form's own Cerrar method decides what happens, and
 				// removing the tab is left to CerrarFormulario.
-				if (this.xtraTabControl.SelectedTabPage.Text != string.Empty && this.xtraTabControl.TabPages.Count > 1)
+				XtraTabPage paginaCerrar = ((DevExpress.XtraTab.ViewInfo.ClosePageButtonEventArgs)e).Page as XtraTabPage;
+				if (paginaCerrar != null && paginaCerrar.Text != string.Empty && this.xtraTabControl.TabPages.Count > 1)
 				{
-					IFormularios formulario = (IFormularios)this.xtraTabControl.SelectedTabPage.Controls[0];
+					this.xtraTabControl.SelectedTabPage = paginaCerrar;
+					IFormularios formulario = (IFormularios)paginaCerrar.Controls[0];
 					FacilitoCp.EjecutarMetodo(formulario, "Cerrar");
 				}
 			}
@@ -935,6 +937,7 @@ namespace EVRITEC.Elsavan.PrincipalFacilito
 			// The home tab never gets a close button, which keeps it as tab 0 for the count checks
 			// and for CerrarPrincipal.
 			this.xtraTabControl.TabPages[0].ShowCloseButton = DefaultBoolean.False;
+			this.xtraTabControl.CloseButtonClick -= this.XtraTabControlCloseButtonClick;
 			this.xtraTabControl.CloseButtonClick += this.XtraTabControlCloseButtonClick;
 		}
 
