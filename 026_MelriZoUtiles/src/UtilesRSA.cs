@@ -185,6 +185,19 @@ namespace MelriZo.Utiles
             doc.PreserveWhitespace = false;
 			// Load the passed XML stream.
             doc.Load(ins);
+			// Indent before signing so the signed content matches the written content.
+			if (indented)
+			{
+				MemoryStream tmp = new MemoryStream();
+				XmlTextWriter tmpWriter = new XmlTextWriter(tmp, null);
+				tmpWriter.Formatting = Formatting.Indented;
+				doc.WriteTo(tmpWriter);
+				tmpWriter.Flush();
+				tmp.Position = 0;
+				doc = new XmlDocument();
+				doc.PreserveWhitespace = true;
+				doc.Load(tmp);
+			}
 			// Create a SignedXml object.
 			SignedXml signedXml = new SignedXml(doc);
 			// Add the key to the SignedXml document 
@@ -226,7 +239,7 @@ namespace MelriZo.Utiles
 
 			MemoryStream memout = new MemoryStream();
 			XmlTextWriter writer = new XmlTextWriter(memout, null);
-		    if( indented ) writer.Formatting = Formatting.Indented;
+		    writer.Formatting = Formatting.None;
 			doc.WriteTo(writer); 
 			writer.Flush();
 			return memout;
