@@ -44,7 +44,7 @@ namespace MelriZo.SIT.UtilesEncriptacion
 
 			//Obtenemos los keys de los ensamlados
 			byte[] publicKeyCurrent = System.Reflection.Assembly.GetExecutingAssembly().GetName().GetPublicKey();
-			byte[] publicKeyCalling = System.Reflection.Assembly.GetCallingAssembly().GetName().GetPublicKey();
+			byte[] publicKeyCalling = GetEnsambladoExterno().GetName().GetPublicKey();
 			//Comparamos los keys de los ensamblados
 			Exception e = new Exception("Error de seguridad de ensamblados! No puede continuar.");
 			if(publicKeyCurrent.Length != publicKeyCalling.Length)
@@ -59,6 +59,23 @@ namespace MelriZo.SIT.UtilesEncriptacion
 
 
 			hashtable = new Hashtable();
+		}
+
+		//Obtiene el primer ensamblado de la pila que no es este
+		private static Assembly GetEnsambladoExterno()
+		{
+			Assembly actual = Assembly.GetExecutingAssembly();
+			System.Diagnostics.StackFrame[] frames = new System.Diagnostics.StackTrace().GetFrames();
+			if(frames != null)
+			{
+				foreach(System.Diagnostics.StackFrame frame in frames)
+				{
+					MethodBase metodo = frame.GetMethod();
+					if(metodo != null && metodo.DeclaringType != null && metodo.DeclaringType.Assembly != actual)
+						return metodo.DeclaringType.Assembly;
+				}
+			}
+			return actual;
 		}
 
 
@@ -101,6 +118,7 @@ namespace MelriZo.SIT.UtilesEncriptacion
 		public string GetCabecera()
 		{
 			MemoryStream stream = (MemoryStream)hashtable["cabecera"];
+			stream.Position=0;
 			StreamReader reader = new StreamReader((Stream)stream);
 			return reader.ReadLine();
 
