@@ -234,14 +234,15 @@ namespace MelriZo.SIT.UtilesEncriptacion
                 //formularios				
 
                 System.Windows.Forms.MessageBox.Show("Antes WriteXml");
-                EscribirObjetoDataSet(ds, "c:\\temp.dec");
+                string tempDec = Path.GetTempFileName();
+                EscribirObjetoDataSet(ds, tempDec);
 
                 System.Windows.Forms.MessageBox.Show("Despues WriteXml");
                 ds.Clear();
                 ds.Dispose();
                 ds = null;
                 System.Windows.Forms.MessageBox.Show("Luego de Liberar Memoria y Antes de leer DEc");
-                FileStream f = new FileStream("C:\\temp.dec", System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                FileStream f = new FileStream(tempDec, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 BinaryReader bLector = new BinaryReader(f);
 
                 long len = f.Length;
@@ -249,6 +250,7 @@ namespace MelriZo.SIT.UtilesEncriptacion
                 bLector.Read(archivoB, 0, (int)len);
                 bLector.Close();
                 f.Close();
+                File.Delete(tempDec);
                 System.Windows.Forms.MessageBox.Show("Luego de leer DEC");
 
                 t_ent= TarEntry.CreateTarEntry(nombreDS);
