@@ -99,7 +99,7 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
                         if (row[6].ToString() == "True")
                         {
                             var listaFormularios = formulariosCp.ObtenerFormulariosUsuario(EstadoFormulario.Todos);
-                            cabecera = listaFormularios.SingleOrDefault(f => f.Periodo == row[1].ToString() && f.Impuesto == row[2].ToString() && f.Formulario.ToString() == row[3].ToString());
+                            cabecera = listaFormularios.FirstOrDefault(f => f.Periodo == row[1].ToString() && f.Impuesto == row[2].ToString() && f.Formulario.ToString() == row[3].ToString());
                             accion = "Editar";
                         }
                         break;
