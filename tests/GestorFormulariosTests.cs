@@ -102,6 +102,10 @@ namespace Facilito.Tests
                 Assert.Contains("no es compatible", d.Mensajes.Last());
                 Assert.False(Instalado("Form_TGF42002_9"));
 
+                // A form installed after it leaves it in the installed list.
+                string mensaje;
+                Assert.True(new GestorFormulariosCP().InstalarFormulario(e.Paquete(42004, "TGF", VariablesGlobales.VersionInterna, UtilitariosCP.Ruta(VariablesGlobales.XpathPlantillas)), out mensaje), mensaje);
+
                 // The installed one goes down the update path: its restart question is answered No.
                 d.Archivo = e.Paquete(42001, "TGF", VariablesGlobales.VersionInterna);
                 Dialogos.Llamar(w, "BtnAbrirClick", null, EventArgs.Empty);
@@ -130,7 +134,17 @@ namespace Facilito.Tests
                 Assert.Contains("Existen módulos abiertos", d.Mensajes.Last());
                 Assert.True(Instalado(modulo));
 
+                // Back to the welcome page and forward again: the list is shown unticked and nothing is uninstalled.
                 w.CargarModulosAbiertos(new List<int>());
+                DevExpress.XtraWizard.WizardControl pasos = (DevExpress.XtraWizard.WizardControl)Dialogos.Campo(w, "wizardControlInstalacionFormularios");
+                pasos.SiguienteOFinalizar();
+                ((List<int>)Dialogos.Campo(w, "formulariosADesinstalar")).Add(42003);
+                pasos.SelectedPage = (DevExpress.XtraWizard.BaseWizardPage)Dialogos.Campo(w, "welcomeWizardPage");
+                pasos.SiguienteOFinalizar();
+                Dialogos.Llamar(w, "BtnDesinstalarClick", null, EventArgs.Empty);
+                Assert.Contains("Seleccione un módulo", d.Mensajes.Last());
+                Assert.True(Instalado(modulo));
+
                 ((List<int>)Dialogos.Campo(w, "formulariosADesinstalar")).Add(42003);
                 Dialogos.Llamar(w, "BtnDesinstalarClick", null, EventArgs.Empty);
                 Assert.Contains("finalizado correctamente", d.Mensajes.Last());
@@ -228,6 +242,9 @@ namespace Facilito.Tests
             {
                 DateTime hoy = DateTime.Now.Date;
                 e.Declaracion("01/2026", "IVA", 200, EstadoFormulario.Generado);
+                // A second declaration of the same period, saved under another name.
+                string guardada = UtilitariosCP.Ruta(VariablesGlobales.XpathUsuarioLogueado + "\\Formularios\\FORM_IVA200_012026.zip");
+                File.Copy(guardada, guardada.Replace(".zip", "_2.zip"));
                 e.Declaracion("02/2026", "IVA", 200, EstadoFormulario.Generado);
                 e.Actualizacion(
                     new Obligacion { SiglaImpuesto = "IVA", CodFormulario = 200, Periodicidad = 1, PeriodoAPresentar = "01/2026", ProximoVencimiento = hoy.AddDays(5) },

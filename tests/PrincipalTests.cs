@@ -505,6 +505,10 @@ namespace Facilito.Tests
                 ((IPrincipal)principal).MostrarFormulario(cabecera, "Editar");
                 Assert.Equal(new[] { "", "Formulario 110", "RCIVA-110-" + cabecera.Periodo }, pestanas.TabPages.Select(p => p.Text));
                 Assert.Equal(150.5m, ManejadorTests.Tabla((IFormularios)pestanas.SelectedTabPage.Controls[0], "gridDetalle").Rows[0]["IMPORTE"]);
+
+                // The close button of the tab that is not selected closes that tab.
+                pestanas.CerrarPagina(pestanas.TabPages[1]);
+                Assert.Equal(new[] { "", "RCIVA-110-" + cabecera.Periodo }, pestanas.TabPages.Select(p => p.Text));
             });
         }
 
