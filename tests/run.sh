@@ -7,7 +7,7 @@ dotnet build Facilito.slnx -nologo -v q
 RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 # Forms installed by an earlier run (an older build of the sample form) and their tiles are taken away, as shipped.
 rm -rf bin/Plantillas/*
-cp 024_EVRITECElsavanPrincipalFacilito/Menus/*.xml bin/Menus/
+cp EVRITEC.Elsavan.PrincipalFacilito/Menus/*.xml bin/Menus/
 export MONO_IOMAP=all
 export HOME="$(mktemp -d)"
 mono bin/servidor/Servidor.exe > "$HOME/servidor.log" 2>&1 &
