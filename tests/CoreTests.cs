@@ -21,7 +21,7 @@ namespace Facilito.Tests
         public List<int> Valores { get; set; }
     }
 
-    // Core.Comun (007) and Gestores.Utilitarios (022/023). The error-path tests need the server
+    // Core.Comun and Gestores.Utilitarios (.CN/.EN). The error-path tests need the server
     // stand-in (bin/servidor/Servidor.exe) running: they read its logging.log.
     public class CoreTests : IDisposable
     {

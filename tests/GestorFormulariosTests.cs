@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Facilito.Tests
 {
-    /// <summary>Forms manager (009/019/011): install, uninstall, update mode, declarations, obligations, due dates.</summary>
+    /// <summary>Forms manager (GestorFormularios.CP and .IU): install, uninstall, update mode, declarations, obligations, due dates.</summary>
     public class GestorFormulariosTests
     {
         private static bool Instalado(string modulo)
@@ -213,7 +213,7 @@ namespace Facilito.Tests
                 e.Declaracion("02/2026", "IVA", 200, EstadoFormulario.Generado);
                 VariablesGlobales.UsuarioLogueado = VariablesGlobales.XpathUsuarioLogueado = null;
                 int filas = 0;
-                // The manager's own start (019 Program.Main): the login, then the manager.
+                // The manager's own start (GestorFormularios.IU's Program.Main): the login, then the manager.
                 using (VigiaVentanas vigia = new VigiaVentanas(f =>
                 {
                     if (f is EVRITEC.Elsavan.Facilito.Usuarios.IU.Autenticacion)

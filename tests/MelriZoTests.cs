@@ -15,7 +15,7 @@ namespace Facilito.Tests
 {
 	public class MelriZoTests : IDisposable
 	{
-		// Llave privada del par hecho para el proyecto (la publica va en PublicKeys.xml de 026 y 027)
+		// Llave privada del par hecho para el proyecto (la publica va en PublicKeys.xml de MelriZo.Utiles y MelriZo.SIT.UtilesEncriptacion)
 		internal const string LlavePrivada = "<RSAKeyValue><Modulus>kiBc9fOk2HimceH2WLzoR5MZRozgcIVWJz4ZUEC+ieoHi2q2SFplnFuLQKqwfV1YIKTfOESZ8hspXbj+AcQ1xP/IV2T27flMMNrIpEaXNlLjHtWvsdt50Wyjy08guoCLisCmIlsRqvZB7TbTmUMe/dKfmRSy6Ke6EcTHpslZrn0=</Modulus><Exponent>AQAB</Exponent><P>1SNVSBGRv/DkL0rZwPcP091PGPOaBepFk0MAVpqIVIO9z28WSLM8YWly2zgiCQ5nKZCvsAs2n0dyb3IMMy1Gaw==</P><Q>r4Mr8Fpy/yuYunEQbh1jL7IcDoduyWak10OAx43OQtFBeA//fnR5aXGAl9YnsoU3brVG4KrNKNm9fLnFNZsItw==</Q><DP>Xi00m5mXyzYHvZXXTdpdFgJt1tqcrgxsHbu3RI0XvDBSCHxPXmREQ86yP4c4EsRYdRdHagQqaIrLV88O8PYKbQ==</DP><DQ>d8bH1KaVdiiVeR8x/EPX7bPaS9wHMjD3a+SoXQccbSMLT9lzHiR0uw33mSdQPheFxeq2bRqDGk7GbvkEadncrw==</DQ><InverseQ>hiVktvfXNMY1v7jmaUJgvDR5gTC+VnXj17UhJMOarKoywLKJt9wVRRJBPjJtjNiudXZ0bTI53g0J76oZYEnVAQ==</InverseQ><D>iGn3/o+We5OeZsA4lry7512Wgfsv5ztCo13gib/3YI5+vpM/Wioxo5b+V79BBbendsoTrNa2FINwyZLSZdnDCxufCe8JOxNbxxMn+23JYAVlMV9Wv92fLZEWwNUYfUUQ64GNh7tp9Luw5Ufyofz6ikrRtNqcsxleArCRQdBlxe0=</D></RSAKeyValue>";
 
 		readonly string dir = Path.Combine(Path.GetTempPath(), "melrizo-" + Guid.NewGuid().ToString("N"));

@@ -70,7 +70,7 @@ namespace Facilito.Tests
             return o.GetType().GetMethod(metodo, Todo).Invoke(o, argumentos);
         }
 
-        /// <summary>The company taxpayer the setup wizard builds from its fields (015 Wizard).</summary>
+        /// <summary>The company taxpayer the setup wizard builds from its fields (Usuarios.IU's Wizard).</summary>
         public static Contribuyente Nuevo(UsuariosCp cp, string nit, string clave)
         {
             return new Contribuyente

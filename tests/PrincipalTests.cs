@@ -21,10 +21,10 @@ using static Facilito.Tests.ApoyoPrincipal;
 
 namespace Facilito.Tests
 {
-    /// <summary>The program's start (024 Program.Main) and the main window's menus. Taxpayer ids 71xxxxx.</summary>
+    /// <summary>The program's start (PrincipalFacilito's Program.Main) and the main window's menus. Taxpayer ids 71xxxxx.</summary>
     public class PrincipalTests
     {
-        /// <summary>Runs the program's own start (024 Program.Main) in this test domain.</summary>
+        /// <summary>Runs the program's own start (PrincipalFacilito's Program.Main) in this test domain.</summary>
         private static void Main(params string[] argumentos)
         {
             AppDomain.CurrentDomain.ExecuteAssembly(typeof(Principal).Assembly.Location, argumentos);

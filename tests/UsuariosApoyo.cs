@@ -60,7 +60,7 @@ namespace Facilito.Tests
             timer.Dispose();
         }
 
-        /// <summary>Runs the program's own start (021 Program.Main) in this test domain.</summary>
+        /// <summary>Runs the program's own start (Usuarios.IU's Program.Main) in this test domain.</summary>
         public static void Iniciar()
         {
             AppDomain.CurrentDomain.ExecuteAssembly(typeof(EVRITEC.Elsavan.Facilito.Usuarios.IU.Autenticacion).Assembly.Location);
