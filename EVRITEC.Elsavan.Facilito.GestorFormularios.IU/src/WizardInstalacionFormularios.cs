@@ -364,11 +364,7 @@ namespace EVRITEC.Elsavan.Facilito.GestorFormularios.IU
                     {
                         System.IO.File.Copy(openFileDialog.FileName, VariablesGlobales.XpathPlantillas + System.IO.Path.GetFileName(openFileDialog.FileName), true);
                     }
-                    catch (System.IO.IOException)
-                    {
-                        copiado = false;
-                    }
-                    catch (UnauthorizedAccessException)
+                    catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
                     {
                         copiado = false;
                     }
