@@ -63,14 +63,9 @@ namespace EVRITEC.Elsavan.Facilito.PrincipalFacilito.CP
             }
 
 
-            // The menu is kept only when it was read; the disabling above changes the same objects
-            // that get stored here.
-            if (op != null)
-            {
-                MenuGrafico = op;
-                return true;
-            }
-            else return false;
+            // The disabling above changes the same objects that get stored here.
+            MenuGrafico = op;
+            return true;
         }
 
         public bool RecuperarMenuSuperior()
@@ -123,12 +118,8 @@ namespace EVRITEC.Elsavan.Facilito.PrincipalFacilito.CP
             }
             #endregion
 
-            if (op != null)
-            {
-                MenuSuperior = op;
-                return true;
-            }
-            else return false;
+            MenuSuperior = op;
+            return true;
         }
 
         public bool RecuperarMenuSuperiorPersonalizado()
