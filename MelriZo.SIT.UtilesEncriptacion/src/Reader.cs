@@ -62,7 +62,7 @@ namespace MelriZo.SIT.UtilesEncriptacion
 		}
 
 		//Obtiene el primer ensamblado de la pila que no es este
-		private static Assembly GetEnsambladoExterno()
+		internal static Assembly GetEnsambladoExterno()
 		{
 			Assembly actual = Assembly.GetExecutingAssembly();
 			System.Diagnostics.StackFrame[] frames = new System.Diagnostics.StackTrace().GetFrames();

@@ -31,7 +31,7 @@ namespace MelriZo.SIT.UtilesEncriptacion
 
 			//Obtenemos los keys de los ensamlados
 			byte[] publicKeyCurrent = System.Reflection.Assembly.GetExecutingAssembly().GetName().GetPublicKey();
-			byte[] publicKeyCalling = System.Reflection.Assembly.GetCallingAssembly().GetName().GetPublicKey();
+			byte[] publicKeyCalling = Reader.GetEnsambladoExterno().GetName().GetPublicKey();
 			//Comparamos los keys de los ensamblados
 			Exception e = new Exception("Error de seguridad de ensamblados! No puede continuar.");
 			if(publicKeyCurrent.Length != publicKeyCalling.Length)
