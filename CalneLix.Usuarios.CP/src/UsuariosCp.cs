@@ -25,7 +25,7 @@ namespace CalneLix.Usuarios.CP
         public void AdicionarContribuyente(Usuario contribuyente)
         {
             OperacionesUsuario.ListaDependientes.Clear();
-            OperacionesUsuario.ListaDependientes.Clear();
+            OperacionesUsuario.ListaIndependientes.Clear();
             this.operacionesUsuario.AdicionarContribuyente(contribuyente);
         }
 
