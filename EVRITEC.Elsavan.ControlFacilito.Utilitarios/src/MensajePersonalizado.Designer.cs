@@ -63,6 +63,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.Utilitarios
             this.CheckBox.TabIndex = 3;
             this.CheckBox.Text = "Mensaje Check";
             this.CheckBox.UseVisualStyleBackColor = true;
+            this.CheckBox.Visible = false;
             // 
             // panel1
             // 
