@@ -189,6 +189,10 @@ namespace Facilito.Tests
             Directory.CreateDirectory(Path.Combine(destino, "d"));
             File.WriteAllText(Path.Combine(destino, "d.zip"), "");
             Assert.StartsWith("Ya existe un archivo comprimido .zip llamado : d.", Assert.Throws<Exception>(() => compresion.ComprimirArchivos(new List<string> { Win(Path.Combine(carpeta, "x.txt")) }, Win(destino))).Message);
+            // Two files of one name from different folders: the zip cannot hold both.
+            Directory.CreateDirectory(Path.Combine(carpeta, "otra"));
+            File.WriteAllText(Path.Combine(carpeta, "otra", "x.txt"), "y");
+            Assert.Equal("Error de archivo: No se pueden copiar archivos a la carpeta temporal.", Assert.Throws<Exception>(() => compresion.ComprimirArchivos(new List<string> { Win(Path.Combine(carpeta, "x.txt")), Win(Path.Combine(carpeta, "otra", "x.txt")) }, Win(Path.Combine(carpeta, "Envio")))).Message);
 
             byte[] datos = System.Text.Encoding.UTF8.GetBytes(new string('z', 300));
             Assert.Equal(datos, compresion.DescomprimirArrayBytes(compresion.ComprimirArrayBytes(datos)));

@@ -56,8 +56,8 @@ namespace EVRITEC.Elsavan.Gestores.Utilitarios.CN
             //Directorio del archivo temporal
             string directorioTemporal = directorioDestino + @"\ArchivoTemporalCompresion\";
 
-            // Files that do not exist are skipped silently; files with the same name overwrite
-            // each other in the temporary folder, so only the last one is zipped.
+            // Files that do not exist are skipped silently; a second file with the same name
+            // cannot be copied to the temporary folder, so the compression fails.
             for (int i = 0; i < listaDirectoriosArchivos.Count; i++)
             {
                 string directorioArchivoOrigen = listaDirectoriosArchivos[i];
@@ -67,7 +67,7 @@ namespace EVRITEC.Elsavan.Gestores.Utilitarios.CN
                 {
                     try
                     {
-                        archivoOrigen.CopyTo(directorioTemporal + archivoOrigen.Name, true);
+                        archivoOrigen.CopyTo(directorioTemporal + archivoOrigen.Name, false);
                     }
                     catch
                     {
