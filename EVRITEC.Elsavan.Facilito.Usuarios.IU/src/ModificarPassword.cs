@@ -95,6 +95,11 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU
                 // is what gets encrypted here.
                 string claveAnterior = usuario.ClaveFacilito;
                 usuario.ClaveFacilito = usuariosCp.EncriptarClave(this.txtNuevoPassword.Text);
+                if (CheckBoxContraseña.Checked)
+                {
+                    usuario.Telefono = usuariosCp.EncriptarCadena(this.txtTelefono.Text);
+                    usuario.CorreoElectronico = usuariosCp.EncriptarCadena(this.txtCorreo.Text);
+                }
                 // On false the previous hash is restored in memory and the form stays open.
                 if (usuariosCp.PersistirContribuyente(usuario))
                 {

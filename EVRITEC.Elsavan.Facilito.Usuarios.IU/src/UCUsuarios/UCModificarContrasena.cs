@@ -138,6 +138,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
                 // Runs whether or not CheckBoxContraseña is checked; when it is unchecked the
                 // new-password box has been cleared and disabled, and only the phone and e-mail
                 // updates are skipped.
+                string claveAnterior = usuario.ClaveFacilito;
                 usuario.ClaveFacilito = usuariosCp.EncriptarClave(txtNuevoPassword.Text);
                 if (CheckBoxContraseña.Checked)
                 {
@@ -145,7 +146,7 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
                     usuario.CorreoElectronico = usuariosCp.EncriptarCadena(txtCorreo.Text);
                 }
                 // The fields are reset and the old-password state re-read only when the save
-                // succeeds.
+                // succeeds; on false the previous hash is restored in memory.
                 if (usuariosCp.PersistirContribuyente(usuario))
                 {
                     XtraMessageBox.Show(this, "Contraseña cambiada exitosamente", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -154,6 +155,11 @@ namespace EVRITEC.Elsavan.Facilito.Usuarios.IU.UCUsuarios
                     // Re-reads usuario.ClaveFacilito, which now holds the key just saved, to decide
                     // whether the old-password box is enabled.
                     this.verificaSiContraseña();
+                }
+                else
+                {
+                    usuario.ClaveFacilito = claveAnterior;
+                    XtraMessageBox.Show(this, "Ocurrió un error al tratar de cambiar la contraseña.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
