@@ -86,6 +86,16 @@ namespace Facilito.Tests
             string carpeta = utilitarios.CrearDirectorio(VariablesGlobales.XpathUsuarios + "\\" + Nit);
             Assert.True(utilitarios.CrearArchivoActualizacion(carpeta, elegido, Nit));
             string msj;
+            // The taxpayer's file cannot be written: the update is not reported as done.
+            string datos = Path.Combine(carpeta, Nit + ".xml");
+            byte[] contenido = File.ReadAllBytes(datos);
+            File.Delete(datos);
+            Directory.CreateDirectory(datos);
+            Assert.False(usuarios.CargarArchivoActualizacion(carpeta + "\\" + Nit + "_ArchivoActualizacion.zip", Nit, out msj));
+            Assert.Equal("Los datos del contribuyente no pudieron guardarse, intente nuevamente.", msj);
+            Directory.Delete(datos);
+            File.WriteAllBytes(datos, contenido);
+            OperacionesUsuario.ListaIndependientes.Add((Contribuyente)usuarios.ObtenerUsuario(Nit));
             Assert.True(usuarios.CargarArchivoActualizacion(carpeta + "\\" + Nit + "_ArchivoActualizacion.zip", Nit, out msj), msj);
             Assert.Equal("COMERCIAL UNO S.R.L.", ((Contribuyente)usuarios.ObtenerUsuario(Nit)).Razon);
         }

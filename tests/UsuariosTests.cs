@@ -302,6 +302,8 @@ namespace Facilito.Tests
         {
             UsuariosCp cp = Registrar("Clave2024*");
             Loguear(Nit);
+            string lista = Path.Combine(VariablesGlobales.XpathRootApp, VariablesGlobales.UsuariosAplicativo);
+            byte[] guardada = File.ReadAllBytes(lista);
             using (var apoyo = new UsuariosApoyo())
             using (var modificar = new ModificarPassword())
             {
@@ -310,12 +312,23 @@ namespace Facilito.Tests
                 Campo<TextBox>(modificar, "txtAntiguoPassword").Text = "Clave2024*";
                 Campo<TextBox>(modificar, "txtNuevoPassword").Text = "Nueva2024";
                 Campo<TextBox>(modificar, "txtRepiteNuevoPassword").Text = "Nueva2024";
-                Campo<TextBox>(modificar, "txtTelefono").Text = "71234567";
-                Campo<TextBox>(modificar, "txtCorreo").Text = "dos@comercial.bo";
+                Campo<TextBox>(modificar, "txtTelefono").Text = "2345678";
+                Campo<TextBox>(modificar, "txtCorreo").Text = "tres@comercial.bo";
+                // The login list cannot be written: the change is not reported as done, and the
+                // old password still opens the form's next try.
+                File.Delete(lista);
+                Directory.CreateDirectory(lista);
                 Clic(Campo<Control>(modificar, "btnAceptar"));
-                Assert.Equal(new[] { "Contraseña cambiada exitosamente" }, apoyo.Mensajes);
-                Assert.True(cp.VerificarHash("Nueva2024", cp.ObtenerUsuario(Nit).ClaveFacilito));
+                Directory.Delete(lista);
+                File.WriteAllBytes(lista, guardada);
+                Assert.Equal(new[] { "Ocurrió un error al tratar de cambiar la contraseña." }, apoyo.Mensajes);
+                Clic(Campo<Control>(modificar, "btnAceptar"));
+                Assert.Equal("Contraseña cambiada exitosamente", apoyo.Mensajes.Last());
+                Usuario guardado = cp.ObtenerUsuario(Nit);
+                Assert.True(cp.VerificarHash("Nueva2024", guardado.ClaveFacilito));
                 Assert.True(cp.VerificarUsuarioAplicativo(Nit, "Nueva2024"));
+                Assert.Equal("2345678", cp.DesencriptarCadena(guardado.Telefono));
+                Assert.Equal("tres@comercial.bo", cp.DesencriptarCadena(guardado.CorreoElectronico));
             }
             Eliminar(Nit);
         }

@@ -81,12 +81,13 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
         public bool PersistirContribuyente()
         {
             string xPath = string.Empty;
+            bool persistido = true;
             try
             {
                 foreach (Dependiente dependiente in ListaDependientes)
                 {
                     xPath = Path.Combine(VariablesGlobales.XpathUsuarios, dependiente.DocumentoIdentidad);
-                    utilitarios.PersistirObjetoToXmlCifrado<Dependiente>(dependiente, xPath, dependiente.DocumentoIdentidad + ".xml");
+                    persistido &= utilitarios.PersistirObjetoToXmlCifrado<Dependiente>(dependiente, xPath, dependiente.DocumentoIdentidad + ".xml");
                     utilitarios.CrearDirectorio(xPath + "\\Formularios");
                     RegistrarUsuarioAplicativo(dependiente.DocumentoIdentidad, dependiente.ClaveFacilito);
                 }
@@ -94,12 +95,12 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                 foreach (Contribuyente independiente in ListaIndependientes)
                 {
                     xPath = Path.Combine(VariablesGlobales.XpathUsuarios, independiente.Nit.ToString());
-                    utilitarios.PersistirObjetoToXmlCifrado<Contribuyente>(independiente, xPath, independiente.Nit + ".xml");
+                    persistido &= utilitarios.PersistirObjetoToXmlCifrado<Contribuyente>(independiente, xPath, independiente.Nit + ".xml");
                     utilitarios.CrearDirectorio(xPath + "\\Formularios");
                     RegistrarUsuarioAplicativo(independiente.Nit, independiente.ClaveFacilito);
                 }
                 ListaIndependientes.Clear();
-                return true;
+                return persistido;
             }
             catch (Exception)
             {
@@ -126,8 +127,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                     if (utilitarios.PersistirObjetoToXmlCifrado<Dependiente>(dependiente, path, dependiente.DocumentoIdentidad + ".xml"))
                     {
                         utilitarios.CrearDirectorio(path + "\\Formularios");
-                        RegistrarUsuarioAplicativo(dependiente.DocumentoIdentidad, usuario.ClaveFacilito);
-                        return true;
+                        return RegistrarUsuarioAplicativo(dependiente.DocumentoIdentidad, usuario.ClaveFacilito);
                     }
                 }
                 else
@@ -137,8 +137,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                     if (utilitarios.PersistirObjetoToXmlCifrado<Contribuyente>(independiente, path, independiente.Nit + ".xml"))
                     {
                         utilitarios.CrearDirectorio(path + "\\Formularios");
-                        RegistrarUsuarioAplicativo(independiente.Nit, usuario.ClaveFacilito);
-                        return true;
+                        return RegistrarUsuarioAplicativo(independiente.Nit, usuario.ClaveFacilito);
                     }
                 }
             }
@@ -228,7 +227,11 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                             mensaje = "No existe el contribuyente en la lista.";
                             return false;
                         }
-                        PersistirContribuyente();
+                        if (!PersistirContribuyente())
+                        {
+                            mensaje = "Los datos del contribuyente no pudieron guardarse, intente nuevamente.";
+                            return false;
+                        }
                         return true;
                     }
                 }
@@ -277,7 +280,11 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                             mensaje = "NO existe el contribuyente en la lista.";
                             return false;
                         }
-                        PersistirContribuyente();
+                        if (!PersistirContribuyente())
+                        {
+                            mensaje = "Los datos del contribuyente no pudieron guardarse, intente nuevamente.";
+                            return false;
+                        }
                         return true;
 
                     }
@@ -298,7 +305,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
             if (!string.IsNullOrEmpty(documento))
             {
                 Dictionary<string, string> listado = ListarContribuyentes();
-                int filtro = listado.Where(x => x.Key.Equals(documento)).ToList().Count;
+                int filtro = listado == null ? 0 : listado.Where(x => x.Key.Equals(documento)).ToList().Count;
                 if (filtro != 0)
                 {
                     string xPath = listado[documento] + "\\" + documento + ".xml";
@@ -430,8 +437,7 @@ namespace EVRITEC.Elsavan.ControlFacilito.CP
                     comerciante.ConPassword = (password == EncriptarClave(string.Empty) ? false : true);
                     comerciante.Hash = UtilitariosCP.ObtenerHash(md5Hash,identificadorContribuyente + password);
                 }
-                utilitarios.PersistirObjetoToXmlCifrado<List<UsuarioAplicativo>>(usuariosApp, VariablesGlobales.XpathRootApp, VariablesGlobales.UsuariosAplicativo);
-                return true;
+                return utilitarios.PersistirObjetoToXmlCifrado<List<UsuarioAplicativo>>(usuariosApp, VariablesGlobales.XpathRootApp, VariablesGlobales.UsuariosAplicativo);
             }
             catch (Exception)
             {
